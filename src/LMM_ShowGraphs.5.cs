@@ -1,0 +1,665 @@
+using System;
+using System.Windows.Forms;
+using ZedGraph;
+
+namespace LMMpro
+{
+	/// <summary>
+	/// Загрузка и отображение графиков
+	/// </summary>
+	public partial class LMM_ShowGraphs : Form
+	{
+        /// <summary>
+        /// Возвращает наибольшее значение Gamma, указанное в файле
+        /// </summary>
+        double GetHighestGamma()
+        {
+            // Starting at 0 means the result is 0 when no point is in use, and negative Gamma
+            // values never win.
+            double temp = 0;
+            for (int i=0;i<Program.dataList.Count;i++)
+            {
+                // Only points with Usage set take part, so excluded rows cannot raise the maximum.
+                if (((LMMpro.LMM_Point)Program.dataList[i]).Usage == true &&
+                    temp < ((LMMpro.LMM_Point)Program.dataList[i]).Gamma)
+                    temp = ((LMMpro.LMM_Point)Program.dataList[i]).Gamma;
+            }
+            return temp;
+        }
+
+        /// <summary>
+		/// найти безразмерную координату, соответствующую заданной точке на кривой Ленгмюра
+		/// </summary>
+		double Solve_xnear(double x, double y, double K, double Max)
+		{
+			// следует решить уравнение четвертой степени и получить безразмерную координату точки на графике Ленгмюра,
+			// которая ближе всего находится к исходной точке
+			/////////////////////////////////////////////////////////////////////////
+			double 
+				// эти 4 переменные используются в алготеме преобразований 4-х градусного многочлена
+				aa = K*K*K,	// aa -  число, на которое многочлен делят, определяется как K^3
+				b = 3 * K*K-x*K*K*K,
+				c = 3 * K-3 * x*K*K,
+				d = 1-3 * x*K+K*K*Max*Max-Max*y*K*K,
+				e = -x-Max*y*K;
+
+			// Each of fa..fe ends up as one real root, or as -1 when that root is complex.
+			// Choose_root_for_xnear drops negative values, so -1 works as a "no root" mark.
+			double fa = 0, fb = 0, fc = 0, fd = 0, fe = 0;
+			double temp1,temp3,temp4,temp5,temp6;
+
+
+
+			// разрешаем относительно членов этого выражения члены из уравнения
+			//	xnear^4	+ bnear^3 + cnear^2 + dnear + e = 0
+
+			b /= aa;
+			// Dividing by aa = K^3 makes the quartic monic, so K must not be zero. For example, K
+			// = 2 gives aa = 8, and every coefficient is divided by 8.
+			c /= aa;
+			d /= aa;
+			e /= aa;
+
+			// решаем уравнение и сравниваем найденные корни с исходной точкой, чтобы найти наименьшее расстояние
+			// между точкой и кривой Ленгмюра
+
+
+			/////////////////////////////////////////////////////////////////////////////////////////////////
+			// начало
+			b /= 4.0;
+			// These steps move the quartic to depressed form by the shift t = y - b/4. That is why
+			// b is quartered first and subtracted back from every root at the end.
+			fa = b * b;
+			e = 4.0 * (fa*c - 3.0 * fa*fa - b * d + e);
+			d = 8.0 * fa*b - 2.0 * b*c + d;
+			c = (c - 6.0 * fa)/3.0;
+
+			// temp4, temp5 and temp6 set up the resolvent cubic. Its discriminant temp1 picks the
+			// trigonometric branch or the Cardano branch.
+			temp4 = 3.0 * c*e - d*d;
+			temp5 = -e / 3.0 - c*c;
+			temp6 = temp4 - c*e - 2 * c*c*c;
+
+			temp1 = (4.0 * temp5*temp5*temp5 + temp6*temp6);
+			if (temp1 < 0)
+			{
+				// A negative discriminant means three real resolvent roots, so the trigonometric
+				// form is used. Math.Asin(1.0) is pi/2, so the Sin term equals Cos(temp1). The
+				// ratio passed to Acos must stay within [-1, 1].
+				temp1 = Math.Acos(temp6 / (2.0 * temp5 * (Math.Sqrt(-temp5))))/3.0;
+				aa = 2.0 * Math.Sqrt(-temp5) * Math.Sin(Math.Asin(1.0) - temp1) + c;
+			}
+			else
+			{
+				temp1 = Math.Sqrt(temp1);
+				temp4 = 0.5 * (temp1 - temp6);
+				temp5 = 0.5 * (-temp6 - temp1);
+				// Cube roots are taken of the absolute value with the sign restored, because
+				// Math.Pow returns NaN for a negative base with exponent 1/3.
+				aa = Math.Pow(Math.Abs(temp4), 1.0 / 3) * Math.Sign(temp4) +
+					Math.Pow(Math.Abs(temp5), 1.0 / 3) * Math.Sign(temp5) + c;
+
+			}
+
+			temp1 = 3 * c;
+			temp4 = -aa - temp1;
+
+			// Math.Abs keeps Sqrt away from tiny negative values that rounding can produce. temp5
+			// then divides by fa, so fa = 0 gives an infinite or NaN value.
+			fa = Math.Sqrt(Math.Abs(aa - temp1));
+			temp5 = 2 * d / fa;
+			temp6 = fa / 2.0;
+			/////////////////////////////////////
+			// конец
+
+			if (temp1 <= aa)
+			{
+				// корни вычисляются парами; комплексные корни помечаются значением -1,
+				// после первой пары знаки меняются и вычисляется вторая пара
+
+				e = 0.0;
+				aa = temp6 - b;
+				temp1 = (temp4 - temp5) / 4.0;
+
+				// A negative term under the square root makes this pair complex, so both slots get
+				// the -1 mark. The code then moves on to the opposite-sign pair.
+				if (temp1 < 0)
+				{
+					temp1 = Math.Sqrt(Math.Abs(temp1));
+
+					fb = aa;
+					if (temp1 != 0)
+						fb = -(1);
+
+					fc = aa;
+					if (-temp1 != 0)
+						fc = -(1);
+
+                    // e = 1 records that the first pair is already filled, so the branch below
+                    // only fills fd and fe.
+                    e = 1.0;
+					temp5 = -temp5;
+					temp6 = -temp6;
+
+					aa = temp6 - b;
+					temp1 = (temp4 - temp5) / 4.0;
+				}
+
+				if (temp1 < 0)	// если выражение под корнем меньше нуля, то корни комплексные
+				{
+					temp1 = Math.Sqrt(Math.Abs(temp1));
+
+					fd = aa;
+					if (temp1 != 0)
+						fd = -(1);
+
+					fe = aa;
+					if (-temp1 != 0)
+						fe = -(1);
+
+
+					return Choose_root_for_xnear(
+						fb, fc, fd, fe,
+						K , Max, x, y);;	// возвращаем число, которое будет соответствовать xnear, которая реально влияет на координаты точки на кривой Ленгмюра
+
+				}
+				else	// если выражение под корнем больше нуля
+				{
+
+					temp1 = Math.Sqrt(temp1);
+					if (e == 1)	// координаты вещественные
+					{ 
+						fd = temp6 + temp1 - b;
+						fe = temp6 - temp1 - b;
+						return Choose_root_for_xnear(fb, fc, fd, fe,	K , Max, x, y);;	// возвращаем число, которое будет соответствовать xnear, которая реально влияет на координаты точки на кривой Ленгмюра
+					}
+					else		// первая пара корней вещественная, вычисляем вторую пару
+					{
+						fb = temp6 + temp1 - b;
+						fc = temp6 - temp1 - b;
+						e = 1.0;
+						temp5 = -temp5;
+						temp6 = -temp6;
+
+						aa = temp6 - b;
+						temp1 = (temp4 - temp5) / 4.0;
+
+
+						if (temp1 < 0)	// если выражение под корнем меньше нуля, то корни комплексные
+						{
+							temp1 = Math.Sqrt(Math.Abs(temp1));
+
+							fd = aa;
+							if (temp1 != 0)
+								fd = -(1);
+
+							fe = aa;
+							if (-temp1 != 0)
+								fe = -(1);
+
+
+							return Choose_root_for_xnear(
+								fb, fc, fd, fe,
+								K , Max, x, y);;	// возвращаем число, которое будет соответствовать xnear, которая реально влияет на координаты точки на кривой Ленгмюра
+
+						}
+						else	// если выражение под корнем больше нуля
+						{
+							temp1 = Math.Sqrt(temp1);
+							fd = temp6 + temp1 - b;
+							fe = temp6 - temp1 - b;
+
+							return Choose_root_for_xnear(fb, fc, fd, fe,	K , Max, x, y);;	// возвращаем число, которое будет соответствовать xnear, которая реально влияет на координаты точки на кривой Ленгмюра
+						}
+					}
+				}
+			}
+			else
+			{
+
+				// In this branch the factor coefficients are complex. Each root is real only when
+				// its imaginary part (temp6 ± temp1) is exactly zero. Otherwise it is marked -1.
+				// The sign of d sets which imaginary parts cancel.
+				temp3 = Math.Sqrt(temp4 * temp4 + temp5 * temp5);
+				aa = Math.Sqrt(0.5 * (temp4+temp3)) / 2.0;
+				temp1 = Math.Sqrt(0.5 * (temp3 - temp4)) / 2.0;
+
+				if (d < 0)
+				{
+					fa = aa - b;
+					if (temp6 - temp1 != 0) fa =- 1;
+
+					fb = aa - b;
+					if (-temp6 + temp1 != 0) fb =- 1;
+
+					fc = -aa - b;
+					if (temp6 + temp1 != 0) fc =- 1;
+
+					fd = -aa - b;
+					if (-temp6 - temp1 != 0) fd =- 1;
+
+				}
+				else
+				{
+					fa = aa - b;
+					if (temp6 + temp1 != 0) fa =- 1;
+
+					fb = aa - b;
+					if (-temp6 - temp1 != 0) fb =- 1;
+
+					fc = -aa - b;
+					if (temp6 - temp1 != 0) fc =- 1;
+
+					fd = -aa - b;
+					if (-temp6 + temp1 != 0) fd =- 1;
+				}
+
+				return Choose_root_for_xnear(fa, fb, fc, fd,	K , Max, x, y);;
+			}
+		}
+        /// <summary>
+        /// Находит ближайший корень на кривой Ленгмюра
+        /// </summary>
+		double Choose_root_for_xnear(double root1, double root2, double root3, double root4,
+									 double K , double Max, double x, double y)
+		{
+			// Each error is the squared distance from (x, y) to the curve point at root t, where
+			// the curve value is K*Max*t/(1+K*t). For example, K = 1, Max = 2, t = 1 gives a curve
+			// value of 1.
+			double error1 = 0.0, error2 = 0.0, error3 = 0.0, error4 = 0.0;
+			double temp = 0;
+
+			// Only non-negative roots count, because the dimensionless coordinate cannot be
+			// negative. The -1 complex marks are dropped here as well.
+			if (root1 >= 0)
+			{
+				error1 = K*Max*root1 / (1.0 + K*root1);
+				error1 = (x-root1)*(x-root1) + (y-error1)*(y-error1);
+			}
+
+			if (root2 >= 0)
+			{
+				error2 = K*Max*root2 / (1.0 + K*root2);
+				error2 = (x-root2)*(x-root2) + (y-error2)*(y-error2);
+			}
+
+			if (root3 >= 0)
+			{
+				error3 = K*Max*root3 / (1.0 + K*root3);
+				error3 = (x-root3)*(x-root3) + (y-error3)*(y-error3);
+			}
+
+			if (root4 >= 0)
+			{
+				error4 = K*Max*root4 / (1.0 + K*root4);
+				error4 = (x-root4)*(x-root4) + (y-error4)*(y-error4);
+			}
+
+
+			// выбираем допустимый корень с наименьшим отклонением
+			if (root1 >= 0) // первый корень допустим
+				temp = 1;
+			// temp first holds the index (1..4) of the best root found so far. A tie keeps the
+			// earlier root, because only strictly smaller errors replace it.
+			if (root2 >= 0)
+			{
+				if (temp == 0)
+					temp = 2;
+				if (error2 >= error1 && root1 >= 0)
+					temp = 1;
+				if (error2 < error1)
+					temp = 2;
+			}
+
+			if (root3 >= 0)
+			{
+				if (temp == 0)
+					temp = 3;
+				if (temp == 1 && error3 < error1)
+					temp = 3;
+				if (temp == 2 && error3 < error2)
+					temp = 3;
+			}
+
+			if (root4 >= 0)
+			{
+				if (temp == 0)
+					temp = 4;
+				if (temp == 1 && error4 < error1)
+					temp = 4;
+				if (temp == 2 && error4 < error2)
+					temp = 4;
+				if (temp == 3 && error4 < error3)
+					temp = 4;
+			}
+
+			// temp is replaced by the chosen root's value. If no root is valid, temp stays 0 and 0
+			// is returned.
+			if (temp == 1)
+				temp = root1;
+			if (temp == 2)
+				temp = root2;
+			if (temp == 3)
+				temp = root3;
+			if (temp == 4)
+				temp = root4;
+			return temp;	// возвращаем число, которое успешно соответствует ближайшему положению на кривой Ленгмюра (значение Gнормализованное)
+		}
+
+        /// <summary>
+        /// Создает график
+        /// </summary>
+        void CreateGraph(ZedGraphControl zgc, PointPairList[] dataSet, int dataSetCount, string[] fileNames, string xAxisName, string yAxisName, LMM_Point[] style)
+        {
+            // Получаем панель для рисования
+            GraphPane pane = zgc.GraphPane;
+
+            // Заголовок панели
+            pane.Title.Text = "";
+
+            pane.XAxis.Title.Text = xAxisName;
+            pane.YAxis.Title.Text = yAxisName;
+
+            zgc.IsShowPointValues = true;
+
+            LineItem myCurve;
+
+            SymbolType syT;
+
+            // Генерируем кривые с данными
+            for (int i = 0; i < dataSetCount; i++)
+            {
+
+                // An unknown or missing style name falls back to Square.
+                switch (style[i].SymbolStyle)
+                {
+                    case "Circle": syT = SymbolType.Circle; break;
+                    case "Diamond": syT = SymbolType.Diamond; break;
+                    case "Square": syT = SymbolType.Square; break;
+                    case "Star": syT = SymbolType.Star; break;
+                    case "Triangle": syT = SymbolType.Triangle; break;
+                    case "VDash": syT = SymbolType.VDash; break;
+                    case "Plus": syT = SymbolType.Plus; break;
+                    case "XCross": syT = SymbolType.XCross; break;
+                    default: syT = SymbolType.Square; break;
+                }
+
+                // добавляем кривую
+                myCurve = pane.AddCurve(fileNames[i], dataSet[i], style[i].Color, syT);
+
+                // видимость символов
+                myCurve.Symbol.IsVisible = style[i].SymbolIsVisible;
+
+                // видимость линий
+                myCurve.Line.IsVisible = style[i].LineIsVisible;
+
+                // A bold series gets a thicker line and a symbol filled with the curve colour.
+                // Other series keep ZedGraph's default symbol fill.
+                if (style[i].Bold == true)
+                {
+                    myCurve.Line.Width = 2;
+                    myCurve.Symbol.Fill = new Fill(myCurve.Color);
+                }
+
+                // Размер точки
+                myCurve.Symbol.Size = style[i].SymbolSize;
+
+
+                // The legend is hidden for every chart, even though each curve is given a file
+                // name as its label.
+                pane.Legend.IsVisible = false;
+            }
+
+            // AxisChange recomputes the axis ranges from the curves just added. Without it, the
+            // chart keeps the old scale.
+            zgc.AxisChange();
+        }
+
+        #region Обработки для выделения
+
+        /// <summary>
+        /// Выделяет указанную точку, с использованием режима определения: найти предыдущую, или следующую
+        /// </summary>
+        /// <param name="mode">Режим, true - найти следующую точку, false - найти предыдущую точку</param>
+        void HighlightPoints(bool mode)
+        {
+            // определяем режим работы в зависимости от наличия или отсутствия выделенной точки
+
+
+            if (CurrentHighlightedIndex >= 0 && CurrentHighlightedIndex < Program.dataList.Count) 
+            {// убираем существующее выделение
+                // The highlight curve is always the last one added to each pane, so removing the
+                // last curve removes it. Any curve added to a pane after the highlight would be
+                // removed here in its place.
+                Graph1.GraphPane.CurveList.RemoveAt(Graph1.GraphPane.CurveList.Count-1);
+                Graph2.GraphPane.CurveList.RemoveAt(Graph2.GraphPane.CurveList.Count-1);
+                Graph3.GraphPane.CurveList.RemoveAt(Graph3.GraphPane.CurveList.Count-1);
+                Graph4.GraphPane.CurveList.RemoveAt(Graph4.GraphPane.CurveList.Count-1);
+                Graph5.GraphPane.CurveList.RemoveAt(Graph5.GraphPane.CurveList.Count-1); 
+                Graph6.GraphPane.CurveList.RemoveAt(Graph6.GraphPane.CurveList.Count-1);
+                Graph7.GraphPane.CurveList.RemoveAt(Graph7.GraphPane.CurveList.Count-1);
+                Graph8.GraphPane.CurveList.RemoveAt(Graph8.GraphPane.CurveList.Count-1);
+                Graph9.GraphPane.CurveList.RemoveAt(Graph9.GraphPane.CurveList.Count-1);
+                
+                // The fields are cleared so that no reference to a removed curve is kept.
+                highlightedPoint1 = null;
+                highlightedPoint2 = null;
+                highlightedPoint3 = null;
+                highlightedPoint4 = null;
+                highlightedPoint5 = null;
+                highlightedPoint6 = null;
+                highlightedPoint7 = null;
+                highlightedPoint8 = null;
+                highlightedPoint9 = null;
+
+                toolStripStatusLabel2.Text = "";
+                Graph1.Refresh();
+                Graph2.Refresh();
+                Graph3.Refresh();
+                Graph4.Refresh();
+                Graph5.Refresh();
+                Graph6.Refresh();
+                Graph7.Refresh();
+                Graph8.Refresh();
+                Graph9.Refresh();
+            }
+            else if (CurrentHighlightedIndex < -1)// сдвигаем при отсутствии выделенной точки до последнего индекса в Program.dataList 
+				// в дальнейшем производим декремент считывателя до нужного, на данный момент 
+				// это простое присваивание max+1, потому что надо только уменьшить считыватель
+				// и в результате будет последний индекс в Program.dataList
+				CurrentHighlightedIndex = Program.dataList.Count;
+                // сдвигаем при отсутствии выделенной точки до первого индекса в Program.dataList
+			else if (CurrentHighlightedIndex >= Program.dataList.Count)
+				CurrentHighlightedIndex = -1;
+			else
+				CurrentHighlightedIndex = Program.dataList.Count;
+
+            // Index state walkthrough for Count = 5. After index 4, "next" gives 5, and the method
+            // returns with nothing highlighted. The next "next" turns 5 into -1 and then 0, which
+            // wraps to the first point. From -1, the else branch sets 5, so "previous" gives 4,
+            // the last point.
+            double[] testX = new double[1], testY = new double[1],
+                testX2 = new double[1], testY2 = new double[1],
+                testX3 = new double[1], testY3 = new double[1],
+                testX4 = new double[1], testY4 = new double[1],
+                testX5 = new double[1], testY5 = new double[1],
+                testX6 = new double[1], testY6 = new double[1],
+                testX7 = new double[1], testY7 = new double[1],
+                testX8 = new double[1], testY8 = new double[1],
+                testX9 = new double[1], testY9 = new double[1];
+
+            // выделяем следующую точку если задан флаг true
+            if (mode == true)
+			{
+				// работаем с точками от -1 до Program.dataList.Count
+				CurrentHighlightedIndex++;
+			}
+			else
+			{// выделяем предыдущую точку если задан флаг false
+				// работаем с точками от Program.dataList.Count до -1
+				CurrentHighlightedIndex--;
+			}
+
+			// Stepping past either end leaves every chart without a highlight. The index is kept
+			// out of range so the next call can wrap around.
+			if (CurrentHighlightedIndex < 0 ||
+				CurrentHighlightedIndex >= Program.dataList.Count)
+				return;
+
+            // Настройка параметров вывода точек для диаграммы 1/C : 1/Gamma
+            // Ось X
+            testX[0] = 1.0f / ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
+            // Ось Y
+            testY[0] = 1.0f / ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
+
+            // Настройка параметров вывода точек для диаграммы Gamma/C : Gamma
+            testX2[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma / 
+                ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
+            // The nine views follow the chart types listed in their comments. Each one gets a
+            // single-point curve built from the same data row.
+            testY2[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
+
+            // Настройка параметров вывода точек для диаграммы Gamma : Gamma/C
+            testX3[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
+                
+            testY3[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma / 
+                ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
+
+            // Настройка параметров вывода точек для диаграммы C : C/Gamma
+            testX4[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
+                
+            testY4[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C / 
+                ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
+
+            // Настройка параметров вывода точек для логарифмической диаграммы
+            testX5[0] = Math.Log(((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C, 10.0);
+
+            // This is log10(θ/(1-θ)) with θ = Gamma/loglogGammaMax. It gives NaN when Gamma is at
+            // or above loglogGammaMax, and C <= 0 gives NaN on the X axis. For example, θ = 0.5
+            // gives 0.
+            testY5[0] = Math.Log(((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma / 
+				loglogGammaMax / (1.0 - ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma / loglogGammaMax),
+				10.0);
+
+            // Настройка параметров вывода точек для диаграммы C : Gamma
+
+            // Ось X
+            testX6[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
+            // Ось Y
+            testY6[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
+            // Настройка параметров вывода точек для остальных диаграмм
+            testX7[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
+            testY7[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
+            testX8[0] = Math.Log(((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C, 10.0);
+            testY8[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
+            testX9[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
+            testY9[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
+
+
+            // Определяем символ для выделенной точки
+            SymbolType st = SymbolType.Square;
+			// An unrecognised name keeps the Square set just above.
+			switch (Program.CurrentHiglightedUsedSymbol)
+			{
+				case "Circle": st = SymbolType.Circle; break;
+				case "Diamond": st = SymbolType.Diamond; break;
+				case "Square": st = SymbolType.Square; break;
+				case "Star": st = SymbolType.Star; break;
+				case "Triangle": st = SymbolType.Triangle; break;
+				case "VDash": st = SymbolType.VDash; break;
+				case "Plus": st = SymbolType.Plus; break;
+				case "XCross": st = SymbolType.XCross; break;
+			}
+
+
+
+            highlightedPoint1 = Graph1.GraphPane.AddCurve("Highlighted Point", testX,
+                                                        testY, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint2 = Graph2.GraphPane.AddCurve("Highlighted Point", testX2,
+                                                        testY2, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint3 = Graph3.GraphPane.AddCurve("Highlighted Point", testX3,
+                                                        testY3, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint4 = Graph4.GraphPane.AddCurve("Highlighted Point", testX4,
+                                                        testY4, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint5 = Graph5.GraphPane.AddCurve("Highlighted Point", testX5,
+                                                        testY5, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint6 = Graph6.GraphPane.AddCurve("Highlighted Point", testX6,
+                                                        testY6, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint7 = Graph7.GraphPane.AddCurve("Highlighted Point", testX7,
+                                                        testY7, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint8 = Graph8.GraphPane.AddCurve("Highlighted Point", testX8,
+                                                        testY8, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint9 = Graph9.GraphPane.AddCurve("Highlighted Point", testX9,
+                                                        testY9, Program.CurrentHighlightedUsedColor, st);
+
+
+            // The status bar shows a 1-based row number. For example, index 0 is shown as "[1:]".
+            double index = CurrentHighlightedIndex + 1;
+            if (((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Usage == false)
+                Datarowtext = "Not Used";
+            else
+                Datarowtext = "";
+            // The label is built from the row's flags. An unused and marked row shows "(Not Used,
+            // Marked)". A used, unmarked row shows no parenthesis at all.
+            if (((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Marked == true)
+            {
+                if (Datarowtext != "")
+                    Datarowtext += ", ";
+                Datarowtext += "Marked";
+            }
+            else
+                Datarowtext += "";
+            if (Datarowtext != "")
+                Datarowtext = "("+ Datarowtext + ")";
+            // The values are the same fields in both modes; only their names change. Langmuir mode
+            // labels them C and Г, and the other mode labels them S and v.
+            if (Program.LangmuirMode == true)
+                toolStripStatusLabel2.Text = "[" + index.ToString() + ":]  C = " +
+                       ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C.ToString() +
+                       " , Г = " +
+                       ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma.ToString()+ "   "+ Datarowtext;
+            else
+                toolStripStatusLabel2.Text = "[" + index.ToString() + ":]  S = " +
+                       ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C.ToString() +
+                       " , v = " +
+                       ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma.ToString()+ "   "+ Datarowtext;
+
+			// A solid fill is applied only when the pattern flag is set. Otherwise ZedGraph's
+			// default symbol fill is kept.
+			if (Program.CurrentHighlightedUsedPattern == true)
+			{
+                highlightedPoint1.Symbol.Fill = new Fill(Program.CurrentHighlightedUsedColor);
+                highlightedPoint2.Symbol.Fill = new Fill(Program.CurrentHighlightedUsedColor);
+                highlightedPoint3.Symbol.Fill = new Fill(Program.CurrentHighlightedUsedColor);
+                highlightedPoint4.Symbol.Fill = new Fill(Program.CurrentHighlightedUsedColor);
+                highlightedPoint5.Symbol.Fill = new Fill(Program.CurrentHighlightedUsedColor);
+                highlightedPoint6.Symbol.Fill = new Fill(Program.CurrentHighlightedUsedColor);
+                highlightedPoint7.Symbol.Fill = new Fill(Program.CurrentHighlightedUsedColor);
+                highlightedPoint8.Symbol.Fill = new Fill(Program.CurrentHighlightedUsedColor);
+                highlightedPoint9.Symbol.Fill = new Fill(Program.CurrentHighlightedUsedColor);
+			}
+
+            highlightedPoint1.Symbol.Size = Program.CurrentHighlightedUsedSize;
+            highlightedPoint2.Symbol.Size = Program.CurrentHighlightedUsedSize;
+            highlightedPoint3.Symbol.Size = Program.CurrentHighlightedUsedSize;
+            highlightedPoint4.Symbol.Size = Program.CurrentHighlightedUsedSize;
+            highlightedPoint5.Symbol.Size = Program.CurrentHighlightedUsedSize;
+            highlightedPoint6.Symbol.Size = Program.CurrentHighlightedUsedSize;
+            highlightedPoint7.Symbol.Size = Program.CurrentHighlightedUsedSize;
+            highlightedPoint8.Symbol.Size = Program.CurrentHighlightedUsedSize;
+            highlightedPoint9.Symbol.Size = Program.CurrentHighlightedUsedSize;
+
+            Graph1.Refresh();
+            Graph2.Refresh();
+            Graph3.Refresh();
+            Graph4.Refresh();
+            Graph5.Refresh();
+            Graph6.Refresh();
+            Graph7.Refresh();
+            Graph8.Refresh();
+            Graph9.Refresh();
+        }
+
+        #endregion
+    }
+}
