@@ -57,11 +57,10 @@ namespace LMMpro
         }
 
         /// <summary>
-        /// Draws rows from the current cursor until the accumulated height passes the page height.
-        /// Each row is drawn at YStartPoint, which never advances, so every row on a page lands at
-        /// the same vertical position.
+        /// Draws rows from the current cursor until the accumulated height passes the page height,
+        /// each row below the one before it. Returns true while rows are left for another page.
         /// </summary>
-        public void DrawDataGridView(Graphics g)
+        public bool DrawDataGridView(Graphics g)
         {
             // An object of the SizeF structure to determine the print page area size
             SizeF PageSize = g.VisibleClipBounds.Size;
@@ -84,14 +83,15 @@ namespace LMMpro
 
                 // The row that pushes CellsHeight over the page height has already been drawn when
                 // the check happens. It is not repeated on the next page.
+                int HeightBefore = CellsHeight;
                 DrawRow(g, RowToPrintIndex, XStartPoint, YStartPoint);
+                YStartPoint += CellsHeight - HeightBefore;
                 RowToPrintIndex++;
 
                 // Do not forget that (CellsHeight) variable will be increased by each row height in the previous (DrawRow) method
                 if (CellsHeight > PageSize.Height)
                 {
-                    // The caller decides whether more pages follow, by comparing the row cursor
-                    // with Rows.Count.
+                    // The return value below tells the caller that more pages follow.
                     break;
                     // After this the while loop will break
                 }
@@ -103,6 +103,8 @@ namespace LMMpro
             // Paging
             if (IsWithPaging)
                 DrawPaging(g, PageSize);
+
+            return RowToPrintIndex < TheDataGridView.Rows.Count;
         }
 
         /// <summary>

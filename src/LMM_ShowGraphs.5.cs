@@ -415,6 +415,376 @@ namespace LMMpro
             zgc.AxisChange();
         }
 
+        /// <summary>
+        /// Fits the used points of Program.dataList seven ways (table rows 0 to 6), fills the nine
+        /// graphs and the results table. Curves 0 to 3 of every graph are the point sets (used,
+        /// not used, marked used, marked not used), curve 4 of Graph1 to Graph7 is that graph's
+        /// fit, and curves 4 to 10 of Graph8 and Graph9 are the seven fits in row order.
+        /// </summary>
+        void DrawGraphs()
+        {
+            bool langmuir = Program.LangmuirMode;
+            double acf = double.Parse(Program.Ratio);
+
+            LMM_Point[][] styles = { style1, style2, style3, style4, style5, style6, style7, style8, style9 };
+            foreach (LMM_Point[] style in styles)
+                FillStyles(style);
+            style1[5] = NewStyle(true, false, Program.CurrentHighlightedUsedColor, Program.CurrentHiglightedUsedSymbol, Program.CurrentHighlightedUsedSize, Program.CurrentHighlightedUsedPattern);
+
+            // Transforms of (C, Г) for the x and y axes of Graph1 to Graph9
+            Func<double, double, double>[] fx = {
+                (c, g) => 1 / c, (c, g) => g / c, (c, g) => g, (c, g) => c, (c, g) => Math.Log10(c),
+                (c, g) => c, (c, g) => c, (c, g) => Math.Log10(c), (c, g) => c };
+            Func<double, double, double>[] fy = {
+                (c, g) => 1 / g, (c, g) => g, (c, g) => g / c, (c, g) => c / g,
+                (c, g) => Math.Log10(g / loglogGammaMax / (1 - g / loglogGammaMax)),
+                (c, g) => g, (c, g) => g, (c, g) => g, (c, g) => g };
+
+            // Rows 0 to 4 are straight lines y = a + b·x on Graph1 to Graph5
+            double[] K = new double[7], Max = new double[7], a = new double[5], b = new double[5], r2 = new double[5];
+            bool[] line = new bool[5];
+            for (int row = 0; row < 4; row++)
+                line[row] = FitLine(fx[row], fy[row], out a[row], out b[row], out r2[row]);
+            Max[0] = 1 / a[0]; K[0] = a[0] / b[0];
+            K[1] = -1 / b[1]; Max[1] = a[1];
+            K[2] = -b[2]; Max[2] = -a[2] / b[2];
+            Max[3] = 1 / b[3]; K[3] = b[3] / a[3];
+
+            // Both NLLS fits start from the Langmuir (Hanes-Woolf) estimates; a fixed value is held
+            int usedCount = 0;
+            double sumC = 0;
+            foreach (LMM_Point p in Program.dataList)
+                if (p.Usage) { usedCount++; sumC += p.C; }
+            double startK = (line[3] && K[3] > 0) ? K[3] : usedCount / sumC;
+            double startMax = (line[3] && Max[3] > 0) ? Max[3] : GetHighestGamma();
+            if (Program.FixedKCheck)
+                startK = langmuir ? double.Parse(Program.FixedK) : 1 / double.Parse(Program.FixedK);
+            if (Program.FixedGammaMaxCheck)
+                startMax = double.Parse(Program.FixedGammaMax);
+
+            K[5] = startK; Max[5] = startMax;
+            bool fitV = usedCount >= 2 && FitNLLS((m, k) => VerticalResiduals(m, k), ref Max[5], ref K[5]);
+            K[6] = startK; Max[6] = startMax;
+            bool fitN = usedCount >= 2 && FitNLLS((m, k) => NormalResiduals(m, k, acf), ref Max[6], ref K[6]);
+            LangmuirK = K[6];
+            LangmuirMax = Max[6];
+
+            // Log-Log: θ = Г / loglogGammaMax, slope n, K = 10^(a/n)
+            loglogGammaMax = Program.FixedGammaMaxCheck ? startMax : (fitV ? Max[5] : double.NaN);
+            line[4] = FitLine(fx[4], fy[4], out a[4], out b[4], out r2[4]);
+            double n = b[4];
+            K[4] = Math.Pow(10, a[4] / n);
+            Max[4] = loglogGammaMax;
+
+            bool[] valid = new bool[7];
+            for (int row = 0; row < 7; row++)
+                valid[row] = (row < 5 ? line[row] : (row == 5 ? fitV : fitN)) && IsPositive(K[row]) && IsPositive(Max[row]);
+
+            // Fitted value of row r at concentration c
+            Func<int, double, double> fit = (r, c) => r == 4
+                ? Max[4] * Math.Pow(K[4] * c, n) / (1 + Math.Pow(K[4] * c, n))
+                : Max[r] * K[r] * c / (1 + K[r] * c);
+
+            // Point sets: every point goes to every graph, undefined transforms as missing values
+            PointPairList[][] sets = { dataSet1, dataSet2, dataSet3, dataSet4, dataSet5, dataSet6, dataSet7, dataSet8, dataSet9 };
+            double cMin = double.MaxValue, cMax = 0;
+            for (int gr = 0; gr < 9; gr++)
+            {
+                for (int s = 0; s < 4; s++)
+                    sets[gr][s] = new PointPairList();
+                for (int i = 0; i < Program.dataList.Count; i++)
+                {
+                    LMM_Point p = (LMM_Point)Program.dataList[i];
+                    double x = fx[gr](p.C, p.Gamma), y = fy[gr](p.C, p.Gamma);
+                    PointPair pt = IsFinite(x) && IsFinite(y) ? new PointPair(x, y) : new PointPair(PointPair.Missing, PointPair.Missing);
+                    pt.Tag = i;
+                    sets[gr][p.Usage ? (p.Marked ? 2 : 0) : (p.Marked ? 3 : 1)].Add(pt);
+                    if (p.C > 0)
+                    {
+                        cMin = Math.Min(cMin, p.C);
+                        cMax = Math.Max(cMax, p.C);
+                    }
+                }
+            }
+
+            // Straight lines across the x range of each linear graph
+            for (int gr = 0; gr < 5; gr++)
+            {
+                sets[gr][4] = new PointPairList();
+                if (!valid[gr])
+                    continue;
+                double xMin = double.MaxValue, xMax = double.MinValue;
+                for (int s = 0; s < 4; s++)
+                    foreach (PointPair pt in sets[gr][s])
+                        if (!pt.IsMissing)
+                        {
+                            xMin = Math.Min(xMin, pt.X);
+                            xMax = Math.Max(xMax, pt.X);
+                        }
+                sets[gr][4].Add(xMin, a[gr] + b[gr] * xMin);
+                sets[gr][4].Add(xMax, a[gr] + b[gr] * xMax);
+            }
+
+            // Curves: Graph6 v-NLLS, Graph7 n-NLLS, Graph8 (log C) and Graph9 all seven rows
+            sets[5][4] = new PointPairList();
+            sets[6][4] = new PointPairList();
+            for (int row = 0; row < 7; row++)
+            {
+                sets[7][4 + row] = new PointPairList();
+                sets[8][4 + row] = new PointPairList();
+                if (!valid[row] || cMax == 0)
+                    continue;
+                for (int i = 0; i <= 100; i++)
+                {
+                    double c = 1.1 * cMax * i / 100;
+                    double logC = Math.Log10(cMin) - 0.5 + (Math.Log10(cMax) - Math.Log10(cMin) + 1) * i / 100;
+                    if (row == 5) sets[5][4].Add(c, fit(row, c));
+                    if (row == 6) sets[6][4].Add(c, fit(row, c));
+                    sets[7][4 + row].Add(logC, fit(row, Math.Pow(10, logC)));
+                    sets[8][4 + row].Add(c, fit(row, c));
+                }
+            }
+
+            // Results table
+            string unitC = Program.UnitForC ?? "", unitG = Program.UnitForGamma ?? "";
+            Column2.HeaderText = langmuir ? "K" + (unitC != "" ? " (1/" + unitC + ")" : "") : "Km" + (unitC != "" ? " (" + unitC + ")" : "");
+            Column3.HeaderText = (langmuir ? "Гmax" : "Vmax") + (unitG != "" ? " (" + unitG + ")" : "");
+            for (int row = 0; row < 7; row++)
+            {
+                DataGridViewRow gridRow = dataGridView.Rows[row];
+                if (!valid[row])
+                {
+                    for (int col = 1; col < 6; col++)
+                        if (col != 3 || row < 5)
+                            gridRow.Cells[col].Value = "n/a";
+                    gridRow.DefaultCellStyle.BackColor = System.Drawing.Color.LightGray;
+                    continue;
+                }
+                double vSSE = 0, nSSE = 0;
+                foreach (LMM_Point p in Program.dataList)
+                    if (p.Usage)
+                    {
+                        vSSE += (p.Gamma - fit(row, p.C)) * (p.Gamma - fit(row, p.C));
+                        nSSE += row == 4
+                            ? NearestDistance2(p.C, acf * p.Gamma, c => acf * fit(4, c))
+                            : NormalDistance2(p.C, p.Gamma, Max[row], K[row], acf);
+                    }
+                gridRow.Cells[1].Value = (langmuir ? K[row] : 1 / K[row]).ToString("G6");
+                gridRow.Cells[2].Value = Max[row].ToString("G6");
+                if (row < 5)
+                    gridRow.Cells[3].Value = r2[row].ToString("G6");
+                gridRow.Cells[4].Value = vSSE.ToString("G6");
+                gridRow.Cells[5].Value = nSSE.ToString("G6");
+            }
+
+            // Graphs, with axis titles in the sheet's mode
+            string C = langmuir ? "C" : "S", G = langmuir ? "Г" : "v";
+            string[] xNames = { "1 / " + C, G + " / " + C, G, C, "Log " + C, C, C, "Log " + C, C };
+            string[] yNames = { "1 / " + G, G, G + " / " + C, C + " / " + G, "Log (θ / (1-θ))", G, G, G, G };
+            string[] names = new string[11];
+            names[0] = "Used"; names[1] = "Not Used"; names[2] = "Marked Used"; names[3] = "Marked Not Used";
+            ZedGraphControl[] graphs = { Graph1, Graph2, Graph3, Graph4, Graph5, Graph6, Graph7, Graph8, Graph9 };
+            for (int gr = 0; gr < 9; gr++)
+            {
+                for (int row = 0; row < 7; row++)
+                    names[4 + row] = dataGridView.Rows[gr < 7 ? gr : row].Cells[0].Value.ToString();
+                CreateGraph(graphs[gr], sets[gr], gr < 7 ? 5 : 11, names, xNames[gr], yNames[gr], styles[gr]);
+                if (gr < 5 && line[gr])
+                    graphs[gr].GraphPane.Tag = b[gr].ToString() + "," + a[gr].ToString();
+            }
+
+            btnLangmuir.Text = langmuir ? "Langmuir" : "Hanes-Woolf";
+            if (!langmuir)
+            {
+                btnGamaVSLogcIsotherm.Text = "Semilog Sat. Curve";
+                btnAdsorptionIsotherm.Text = "Saturation Curve";
+            }
+
+            // Graphs and the table switched off in the options start hidden
+            if (!Program.CurrentRegressionCheck1) BtnHide1_Click(this, EventArgs.Empty);
+            if (!Program.CurrentRegressionCheck2) BtnHide2_Click(this, EventArgs.Empty);
+            if (!Program.CurrentRegressionCheck3) BtnHide3_Click(this, EventArgs.Empty);
+            if (!Program.CurrentRegressionCheck4) BtnHide4_Click(this, EventArgs.Empty);
+            if (!Program.CurrentRegressionCheck5) BtnHide5_Click(this, EventArgs.Empty);
+            if (!Program.CurrentRegressionCheck6) BtnHide6_Click(this, EventArgs.Empty);
+            if (!Program.CurrentRegressionCheck7) BtnHide7_Click(this, EventArgs.Empty);
+            if (!Program.CurrentRegressionCheck8) BtnHide8_Click(this, EventArgs.Empty);
+            if (!Program.CurrentRegressionCheck9) BtnHide9_Click(this, EventArgs.Empty);
+            if (!Program.CurrentRegressionResults) BtnHide_Click(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Fills a style array as BtnOptions_Click lays it out: 0 normal used, 1 normal not used,
+        /// 2 marked used, 3 marked not used, 4 and up fitted lines.
+        /// </summary>
+        void FillStyles(LMM_Point[] style)
+        {
+            style[0] = NewStyle(true, false, Program.CurrentNormalUsedColor, Program.CurrentNormalUsedSymbol, Program.CurrentNormalUsedSize, Program.CurrentNormalUsedPattern);
+            style[1] = NewStyle(true, false, Program.CurrentNomalNotUsedColor, Program.CurrentNormalNotUsedSymbol, Program.CurrentNormalNotUsedSize, Program.CurrentNormalNotUsedPattern);
+            style[2] = NewStyle(true, false, Program.CurrentMarkedUsedColor, Program.CurrentMarkedUsedSymbol, Program.CurrentMarkedUsedSize, Program.CurrentMarkedUsedPattern);
+            style[3] = NewStyle(true, false, Program.CurrentMarkedNotUsedColor, Program.CurrentMarkedNotUsedSymbol, Program.CurrentMarkedNotUsedSize, Program.CurrentMarkedNotUsedPattern);
+            for (int i = 4; i < style.Length; i++)
+                style[i] = NewStyle(false, true, Program.CurrentNormalMostRecentColor, "Square", 1, Program.CurrentNormalMostRecentPattern);
+        }
+
+        LMM_Point NewStyle(bool symbolIsVisible, bool lineIsVisible, System.Drawing.Color color, string symbol, float size, bool bold)
+        {
+            LMM_Point style = new LMM_Point();
+            style.SymbolIsVisible = symbolIsVisible;
+            style.LineIsVisible = lineIsVisible;
+            style.Color = color;
+            style.SymbolStyle = symbol;
+            style.SymbolSize = size;
+            style.Bold = bold;
+            return style;
+        }
+
+        static bool IsFinite(double v)
+        {
+            return !double.IsNaN(v) && !double.IsInfinity(v);
+        }
+
+        static bool IsPositive(double v)
+        {
+            return IsFinite(v) && v > 0;
+        }
+
+        /// <summary>
+        /// Least squares y = a + b·x over the used points whose transform is defined; r2 is the
+        /// squared correlation. False when fewer than two such points or all x are alike.
+        /// </summary>
+        bool FitLine(Func<double, double, double> fx, Func<double, double, double> fy, out double a, out double b, out double r2)
+        {
+            double n = 0, sx = 0, sy = 0, sxx = 0, sxy = 0, syy = 0;
+            foreach (LMM_Point p in Program.dataList)
+            {
+                double x = fx(p.C, p.Gamma), y = fy(p.C, p.Gamma);
+                if (!p.Usage || !IsFinite(x) || !IsFinite(y))
+                    continue;
+                n++; sx += x; sy += y; sxx += x * x; sxy += x * y; syy += y * y;
+            }
+            double dxx = sxx - sx * sx / n, dxy = sxy - sx * sy / n, dyy = syy - sy * sy / n;
+            b = dxy / dxx;
+            a = (sy - b * sx) / n;
+            r2 = dyy == 0 ? 1 : dxy * dxy / (dxx * dyy);
+            return n >= 2 && dxx > 0;
+        }
+
+        double[] VerticalResiduals(double max, double k)
+        {
+            double[] r = new double[Program.dataList.Count];
+            for (int i = 0; i < r.Length; i++)
+            {
+                LMM_Point p = (LMM_Point)Program.dataList[i];
+                if (p.Usage)
+                    r[i] = p.Gamma - max * k * p.C / (1 + k * p.C);
+            }
+            return r;
+        }
+
+        /// <summary>
+        /// Signed shortest distances from (C, ACF·Г) to y = ACF·max·k·x/(1+k·x), the sign telling
+        /// whether the point lies above or below the curve.
+        /// </summary>
+        double[] NormalResiduals(double max, double k, double acf)
+        {
+            double[] r = new double[Program.dataList.Count];
+            for (int i = 0; i < r.Length; i++)
+            {
+                LMM_Point p = (LMM_Point)Program.dataList[i];
+                if (p.Usage)
+                    r[i] = Math.Sign(p.Gamma - max * k * p.C / (1 + k * p.C)) * Math.Sqrt(NormalDistance2(p.C, p.Gamma, max, k, acf));
+            }
+            return r;
+        }
+
+        double NormalDistance2(double c, double gamma, double max, double k, double acf)
+        {
+            double xnear = Solve_xnear(c, acf * gamma, k, acf * max);
+            double ynear = acf * max * k * xnear / (1 + k * xnear);
+            return (c - xnear) * (c - xnear) + (acf * gamma - ynear) * (acf * gamma - ynear);
+        }
+
+        /// <summary>
+        /// Shortest squared distance from (x, y) to the curve (t, f(t)), t >= 0. The nearest t lies
+        /// within |y - f(x)| of x, so that interval is scanned and the best sample refined.
+        /// </summary>
+        double NearestDistance2(double x, double y, Func<double, double> f)
+        {
+            double reach = Math.Abs(y - f(x)), lo = Math.Max(0, x - reach), hi = x + reach, best = (y - f(x)) * (y - f(x));
+            for (int pass = 0; pass < 4; pass++)
+            {
+                double step = (hi - lo) / 100, bestT = x;
+                for (int i = 0; i <= 100; i++)
+                {
+                    double t = lo + i * step, d = (x - t) * (x - t) + (y - f(t)) * (y - f(t));
+                    if (d < best) { best = d; bestT = t; }
+                }
+                lo = Math.Max(0, bestT - step);
+                hi = bestT + step;
+            }
+            return best;
+        }
+
+        /// <summary>
+        /// Levenberg-Marquardt least squares of the residuals over (max, k), holding a value fixed
+        /// on the sheet. Stops after Program.CurrentMaxNumberofIterations steps or when both
+        /// parameters change by less than accuracy, relatively.
+        /// </summary>
+        bool FitNLLS(Func<double, double, double[]> residuals, ref double max, ref double k)
+        {
+            bool fitMax = !Program.FixedGammaMaxCheck, fitK = !Program.FixedKCheck;
+            if (!IsPositive(max) || !IsPositive(k))
+                return false;
+            double lambda = 0.001;
+            double[] r = residuals(max, k);
+            double cost = SumOfSquares(r);
+            for (int it = 0; it < Program.CurrentMaxNumberofIterations && (fitMax || fitK); it++)
+            {
+                double hMax = 1e-7 * max, hK = 1e-7 * k;
+                double[] rMax = residuals(max + hMax, k), rK = residuals(max, k + hK);
+                double a11 = 0, a12 = 0, a22 = 0, g1 = 0, g2 = 0;
+                for (int i = 0; i < r.Length; i++)
+                {
+                    double jMax = fitMax ? (rMax[i] - r[i]) / hMax : 0, jK = fitK ? (rK[i] - r[i]) / hK : 0;
+                    a11 += jMax * jMax; a12 += jMax * jK; a22 += jK * jK;
+                    g1 += jMax * r[i]; g2 += jK * r[i];
+                }
+                while (true)
+                {
+                    double b11 = fitMax ? a11 * (1 + lambda) : 1, b22 = fitK ? a22 * (1 + lambda) : 1, det = b11 * b22 - a12 * a12;
+                    double dMax = (-g1 * b22 + g2 * a12) / det, dK = (-g2 * b11 + g1 * a12) / det;
+                    double newMax = max + dMax, newK = k + dK;
+                    if (IsPositive(newMax) && IsPositive(newK))
+                    {
+                        double[] newR = residuals(newMax, newK);
+                        double newCost = SumOfSquares(newR);
+                        if (newCost <= cost)
+                        {
+                            bool done = Math.Abs(dMax) <= accuracy * newMax && Math.Abs(dK) <= accuracy * newK;
+                            max = newMax; k = newK; r = newR; cost = newCost;
+                            lambda /= 10;
+                            if (done)
+                                return true;
+                            break;
+                        }
+                    }
+                    lambda *= 10;
+                    if (lambda > 1e15)
+                        return true;
+                }
+            }
+            return true;
+        }
+
+        static double SumOfSquares(double[] r)
+        {
+            double sum = 0;
+            foreach (double v in r)
+                sum += v * v;
+            return sum;
+        }
+
         #region Обработки для выделения
 
         /// <summary>

@@ -407,7 +407,7 @@ namespace LMMpro
         /// ZedGraph rebuilds the context menu on each right-click. A new item is added each time,
         /// wired to the handler for the control that raised the event.
         /// </summary>
-        private void MyContextMenuBuilder(ZedGraphControl control, ContextMenuStrip menuStrip, Point mousePt)
+        private void MyContextMenuBuilder(ZedGraphControl control, ContextMenuStrip menuStrip, Point mousePt, ZedGraphControl.ContextMenuObjectState objState)
         {
             ToolStripMenuItem item = new ToolStripMenuItem();
             item.Name = "Scale Options";

@@ -173,12 +173,12 @@ namespace LMMpro
 
         /// <summary>
         /// Rewrites the whole options file, but only when the window center or graph size differs
-        /// from the last saved values. Changes to colors, mouse or regression settings alone do not
-        /// trigger a write.
+        /// from the last saved values, or when always is true (LMM_Options' Save). Changes to
+        /// colors, mouse or regression settings alone do not trigger a write on exit.
         /// </summary>
-        private void Update_Options()
+        internal static void Update_Options(bool always = false)
         {
-            if ( Program.savedgraphicswindowFullSize != Program.graphicswindowFullSize || 
+            if ( always || Program.savedgraphicswindowFullSize != Program.graphicswindowFullSize || 
                  Program.savedwindowCenterLocationX != Program.windowCenterLocationX ||
                  Program.savedwindowCenterLocationY != Program.windowCenterLocationY ||
                  Program.savedgraphicswindowSizeX != Program.graphicswindowSizeX ||
