@@ -65,8 +65,9 @@ namespace LMMpro
 		}
 
 		/// <summary>
-		/// Opens a new sheet as the start window's buttons do, then fills it. The sheet's Load
-		/// seeds a new sheet, so the values go in after Show.
+		/// Opens a new sheet as the start window's buttons do, with the points already in its grid
+		/// when it is shown. The sheet's Load clears the ACF and the Fix values of a new sheet, so
+		/// those go in after Show.
 		/// </summary>
 		private LMM_DataEntry OpenSheet(bool langmuirMode, string name, float[] c, float[] gamma, string unitForC, string unitForGamma, string comments)
 		{
@@ -82,15 +83,15 @@ namespace LMMpro
 
 				sheet.Text = "Michaelis-Menten Data: Untitled";
 			}
+			for (int i = 0; i < c.Length; i++)
+			{
+				sheet.DataGridView.Rows.Add((i + 1).ToString(), c[i], gamma[i], true, false);
+			}
+			sheet.DataGridView.Rows[c.Length].Cells[0].Value = (c.Length + 1).ToString();
 			sheet.Show();
 
 			sheet.FileName = name;
 			sheet.Text = (langmuirMode ? "Langmuir Data: " : "Michaelis-Menten Data: ") + name;
-			for (int i = 0; i < c.Length; i++)
-			{
-				sheet.DataGridView.Rows.Insert(i, (i + 1).ToString(), c[i], gamma[i], true, false);
-			}
-			sheet.DataGridView.Rows[c.Length].Cells[0].Value = (c.Length + 1).ToString();
 			sheet.RatioTxtBox.Text = "1";
 			sheet.CommentsTxtBox.Text = comments;
 			sheet.UnitForCTxtBox.Text = unitForC;
