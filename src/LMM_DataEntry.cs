@@ -377,7 +377,7 @@ namespace LMMpro
 					}
 					tw.WriteLine("Comments:= "+txtComments.Text);
 					tw.WriteLine("================== End Header of "+fileName+" ==================");
-					for (int k=0;k<dataGridView.Rows.Count-1;k++)
+					for (int k=0;k<rows;k++)
 					{
 						tw.WriteLine(dataGridView.Rows[k].Cells[1].Value.ToString()+";"+dataGridView.Rows[k].Cells[2].Value.ToString()+";"+dataGridView.Rows[k].Cells[3].FormattedValue.ToString()+";"+dataGridView.Rows[k].Cells[4].FormattedValue.ToString());
 					}
@@ -947,6 +947,10 @@ namespace LMMpro
 		/// </summary>
 		private void DataGridView_UserAddedRow(object sender, DataGridViewRowEventArgs e)
 		{
+			// Mono also raises this event when the grid of an empty sheet is created, with no row
+			// above the new-entry row to number from; the throw there closed the sheet.
+			if (dataGridView.RowCount<2)
+				return;
 			dataGridView.Rows[dataGridView.RowCount-1].Cells[3].Value=true;
 			int maxNO=int.Parse(dataGridView.Rows[dataGridView.RowCount-2].Cells[0].Value.ToString())+1;
 			dataGridView.Rows[dataGridView.RowCount-1].Cells[0].Value=maxNO.ToString();	
