@@ -1,0 +1,148 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LMMpro.Tests
+{
+    /// <summary>
+    /// Program.Main as the start command runs it: splash, options file, start window, and a data
+    /// file given on the command line.
+    /// </summary>
+    public class StartTests : IDisposable
+    {
+        readonly string optionsFile;
+
+        public StartTests()
+        {
+            Ui.Run(Ui.Reset);
+            optionsFile = Path.Combine(Program.programApplicationRootDirectory, "LMMpro-Options.opt");
+            File.Delete(optionsFile);
+        }
+
+        public void Dispose()
+        {
+            Ui.Run(Ui.CloseAll);
+            File.Delete(optionsFile);
+            Program.CurrentStartMichaelisMenten = true;
+        }
+
+        /// <summary>
+        /// Runs Program.Main while step drives its windows.
+        /// </summary>
+        static void Main(Func<bool> step, params string[] args)
+        {
+            Ui.Poll(step);
+            Ui.Call(typeof(Program), "Main", (object)args);
+            Ui.Check();
+        }
+
+        [Fact]
+        public void SplashThenStartWindowWhoseMovedPlaceAndOptionsAreReadBackAtTheNextStart()
+        {
+            Ui.Run(() =>
+            {
+                bool splashFirst = false;
+                Func<bool> step = () =>
+                {
+                    splashFirst |= Ui.Open<LMMpro_Splash>() != null && Ui.Open<MainForm>() == null;
+                    MainForm start = Ui.Open<MainForm>();
+                    if (start == null)
+                        return false;
+                    start.Location = new Point(100, 120);
+                    Ui.Click(start, "BtnExit_Click");
+                    return true;
+                };
+                Main(step);
+                Assert.True(splashFirst);
+                int x = Program.windowCenterLocationX, y = Program.windowCenterLocationY;
+                Assert.Contains("Welcome Window location : " + x + "," + y, File.ReadAllText(optionsFile));
+
+                LMM_Options options = new LMM_Options();
+                options.Show();
+                ((CheckBox)Ui.Get(options, "checkBoxStartMichaelisMenten")).Checked = false;
+                Ui.Click(options, "BtnSave_Click");
+
+                Program.windowCenterLocationX = Program.windowCenterLocationY = -1;
+                bool michaelisShown = true;
+                step = () =>
+                {
+                    MainForm start = Ui.Open<MainForm>();
+                    if (start == null)
+                        return false;
+                    michaelisShown = ((Button)Ui.Get(start, "btnStartMichaelisOP")).Visible;
+                    start.Close();
+                    return true;
+                };
+                Main(step);
+                Assert.Equal(x, Program.windowCenterLocationX);
+                Assert.Equal(y, Program.windowCenterLocationY);
+                Assert.False(michaelisShown);
+            });
+        }
+
+        [Fact]
+        public void ADataFileOnTheCommandLineOpensInItsModeAndRunsTheRegressions()
+        {
+            Ui.Run(() =>
+            {
+                string file = Path.Combine(Path.GetTempPath(), "command-line.lmm");
+                File.WriteAllLines(file, new[] {
+                    "==================  Begin Header of  x ==================",
+                    "using LMMpro version:= 2.0",
+                    "Data Type:= Michaelis-Menten",
+                    "For decimals, using periods or commas:= periods",
+                    "Axes Conversion Factor (ACF):= 1",
+                    "Fix Km:= False; ",
+                    "Fix V_max:= False; ",
+                    "Unit For S:= mM",
+                    "Unit For v:= mM/s",
+                    "Comments:= enzyme A",
+                    "================== End Header of x ==================",
+                    "1;5;True;False", "2;6.66666;True;False", "4;8;True;False", "8;8.88889;True;False" });
+                string message = null, title = null;
+                double km = 0;
+                Func<bool> step = () =>
+                {
+                    Form box = Ui.MessageBox();
+                    if (box != null && message == null)
+                    {
+                        message = Ui.MessageText(box);
+                        box.DialogResult = DialogResult.OK;
+                    }
+                    // The graphs window clears the file name once its message box is answered and
+                    // its Load is over
+                    LMM_ShowGraphs graphs = Ui.Open<LMM_ShowGraphs>();
+                    if (graphs == null || message == null || Program.fileNameFullAddress_UsingFileDoubleClick != "")
+                        return false;
+                    title = graphs.Text;
+                    km = Ui.Table(graphs)[5, 1];
+                    // File > Exit ends the program (a message box shown in a Load leaves Mono's
+                    // message loop on another form than the start window)
+                        Ui.Click(graphs, "ExitToolStripMenuItem_Click");
+                        return true;
+                };
+                    Main(step, file);
+    
+                Assert.Equal("Michaelis-Menten Regression Analysis: " + file, title);
+                Assert.Contains("Comments: \nenzyme A", message);
+                Assert.Equal(1, km, 3);
+            });
+        }
+
+        [Fact]
+        public void TheHelpFileStandsBesideTheProgram()
+        {
+            Ui.Run(() =>
+            {
+                string help = Path.Combine(Path.GetDirectoryName(new Uri(typeof(Program).Assembly.CodeBase).LocalPath), "LMMpro-Help.chm");
+                byte[] head = new byte[4];
+                using (FileStream stream = File.OpenRead(help))
+                    stream.Read(head, 0, 4);
+                Assert.Equal("ITSF", System.Text.Encoding.ASCII.GetString(head));
+            });
+        }
+    }
+}
