@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZedGraph;
@@ -168,6 +170,49 @@ namespace LMMpro.Tests
                 auto("YMax").Checked = true;
                 Ui.Click(scale, "BtnApply_Click");
                 Assert.Equal(autoMax, graph.GraphPane.YAxis.Scale.Max);
+            });
+        }
+        [Fact]
+        public void ThePrintedTableListsTheRowsDownThePageAndAsksForMorePagesWhenItIsFull()
+        {
+            Ui.Run(() =>
+            {
+                LMM_ShowGraphs graphs = RunRegressions();
+                DataGridView grid = (DataGridView)Ui.Get(graphs, "dataGridView");
+                int rowHeight = grid.Rows[0].Cells[0].Size.Height;
+                Func<int, bool> printPage = height =>
+                {
+                    using (Bitmap page = new Bitmap(800, height))
+                    using (Graphics g = Graphics.FromImage(page))
+                    {
+                        g.Clear(Color.White);
+                        PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(0, 0, 800, height), new Rectangle(0, 0, 800, height), null);
+                        Ui.Call(graphs, "MyPrintDocument_PrintPage", null, e);
+                        if (height == 1000)
+                        {
+                            // the last of the seven rows, centred on the page
+                            int top = (1000 - 7 * rowHeight) / 2 - 5 + 6 * rowHeight;
+                            int dark = 0;
+                            for (int y = top + 2; y < top + rowHeight - 2; y++)
+                                for (int x = 0; x < 800; x++)
+                                    if (page.GetPixel(x, y).GetBrightness() < 0.3)
+                                        dark++;
+                            Assert.True(dark > 20, "text on the last row");
+                        }
+                        return e.HasMorePages;
+                    }
+                };
+                Func<DataGridViewPrinter> printer = () => new DataGridViewPrinter(grid, new PrintDocument(), true, true, "Regression Results", new Font("Tahoma", 14, FontStyle.Bold, GraphicsUnit.Point), Color.Black, true);
+
+                typeof(LMM_ShowGraphs).GetField("MyDataGridViewPrinter", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(graphs, printer());
+                Assert.False(printPage(1000));
+
+                typeof(LMM_ShowGraphs).GetField("MyDataGridViewPrinter", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(graphs, printer());
+                Assert.True(printPage(3 * rowHeight));
+                int pages = 1;
+                while (printPage(3 * rowHeight))
+                    pages++;
+                Assert.InRange(pages, 2, 6);
             });
         }
     }

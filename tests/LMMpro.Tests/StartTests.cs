@@ -133,6 +133,71 @@ namespace LMMpro.Tests
         }
 
         [Fact]
+        public void RunDemoOpensAFilledSheetInItsModeOnWhichRunRegressionsWorks()
+        {
+            Ui.Run(() =>
+            {
+                LMM_RunDemo demo = new LMM_RunDemo();
+                demo.Show();
+                Ui.Click(demo, "BtnDemo2_Click");
+                LMM_DataEntry sheet = Ui.Open<LMM_DataEntry>();
+                Assert.True(demo.IsDisposed);
+                Assert.Equal("Demo2", sheet.FileName);
+                Assert.True(Program.LangmuirMode);
+                Assert.False((bool)sheet.DataGridView.Rows[5].Cells[3].Value);
+                Assert.True((bool)sheet.DataGridView.Rows[3].Cells[4].Value);
+                Assert.Equal("1", sheet.RatioTxtBox.Text);
+                Ui.Click(sheet, "BtnShowGraphs_Click");
+                double[,] table = Ui.Table(Ui.Open<LMM_ShowGraphs>());
+                Assert.Equal(48, table[5, 2], 6);
+                Assert.Equal(48, table[6, 2], 6);
+
+                demo = new LMM_RunDemo();
+                demo.Show();
+                Ui.Click(demo, "BtnDemo3_Click");
+                sheet = Ui.Open<LMM_DataEntry>();
+                Assert.False(Program.LangmuirMode);
+                Assert.Equal("Michaelis-Menten Data: Demo3", sheet.Text);
+                Assert.Equal("S", sheet.XColumnHeader);
+                Assert.Equal("Fix Km =", sheet.FixedKLabel);
+                Assert.False(Program.DemoMode);
+            });
+        }
+
+        [Fact]
+        public void ProgramInformationShowsTheSettingsAndMovingItMovesTheStartWindow()
+        {
+            Ui.Run(() =>
+            {
+                Program.LMMproVersionNumber = "2.0";
+                Program.pcLocalLanguageEnglishName = "English (decimals = [.] periods)";
+                MainForm start = new MainForm();
+                start.Show();
+                string[] shown = null;
+                Ui.Poll(() =>
+                {
+                    LMM_RegistrationInfo info = Ui.Open<LMM_RegistrationInfo>();
+                    if (info == null)
+                        return false;
+                    shown = new[] { "labelVersion", "labelNumberSetting", "labelFolder" }.Select(n => ((Label)Ui.Get(info, n)).Text).ToArray();
+                    info.Location = new Point(200, 300);
+                    Ui.Click(info, "BtnOK_Click");
+                    return true;
+                });
+                LMM_RegistrationInfo measure = new LMM_RegistrationInfo();
+                Size size = measure.Size;
+                measure.Dispose();
+                Ui.Click(start, "BtnRegisterationInfo_Click");
+
+                Assert.Equal("LMMpro version 2.0", shown[0]);
+                Assert.Contains("English (decimals = [.] periods)", shown[1]);
+                Assert.Contains(Program.programApplicationRootDirectory, shown[2]);
+                Assert.InRange(start.Location.X + start.Width / 2 - (200 + size.Width / 2), -1, 1);
+                Assert.InRange(start.Location.Y + start.Height / 2 - (300 + size.Height / 2), -1, 1);
+            });
+        }
+
+        [Fact]
         public void TheHelpFileStandsBesideTheProgram()
         {
             Ui.Run(() =>
