@@ -80,8 +80,6 @@ namespace LMMpro
 
 				sheet.FixedKLabel = "Fix Km =";
 				sheet.FixedGammaLabel = "Fix Vmax =";
-
-				sheet.Text = "Michaelis-Menten Data: Untitled";
 			}
 			for (int i = 0; i < c.Length; i++)
 			{
