@@ -625,6 +625,8 @@ namespace LMMpro
 						}
 					}
 					Program.dataList.Add(new LMM_Point(float.Parse(dataGridView.Rows[rowNO].Cells[1].Value.ToString()),float.Parse(dataGridView.Rows[rowNO].Cells[2].Value.ToString()),bool.Parse(dataGridView.Rows[rowNO].Cells[3].FormattedValue.ToString()),bool.Parse(dataGridView.Rows[rowNO].Cells[4].FormattedValue.ToString())));
+					dataGridView.Rows[rowNO].Cells[3].Value=((LMM_Point)Program.dataList[rowNO]).Usage;
+					dataGridView.Rows[rowNO].Cells[4].Value=((LMM_Point)Program.dataList[rowNO]).Marked;
 					rowNO++;
 					dataGridView.Rows[rowNO-1].Cells[0].Value=rowNO.ToString();
 				}

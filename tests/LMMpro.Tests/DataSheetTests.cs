@@ -47,6 +47,8 @@ namespace LMMpro.Tests
                 LMM_DataEntry sheet = Import(file);
                 Assert.Equal("1 0.5 3.5 True False", Row(sheet, 0));
                 Assert.Equal("2 2 6 False True", Row(sheet, 1));
+                Assert.Equal((object)true, sheet.DataGridView.Rows[0].Cells[3].Value);
+                Assert.Equal((object)false, sheet.DataGridView.Rows[0].Cells[4].Value);
                 Assert.True(sheet.FixedKCheckBox.Checked);
                 Assert.Equal("2.5", sheet.FixedKTxtBox.Text);
                 Assert.Equal(2, Program.dataList.Count);
