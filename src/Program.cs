@@ -519,7 +519,7 @@ namespace LMMpro
                 // Errors while registering the file type are caught and ignored, so startup
                 // continues whether or not registration succeeds.
                 FileAssociationInfo fileAssociation = new FileAssociationInfo(".lmm");
-                if (fileAssociation.Exists)
+                if (!fileAssociation.Exists)
                 {
                     fileAssociation.Create("LMMpro");
                     fileAssociation.ContentType = "application/myfile";
@@ -527,7 +527,7 @@ namespace LMMpro
                 }
 
                 ProgramAssociationInfo programAssociation = new ProgramAssociationInfo(fileAssociation.ProgID);
-                if (programAssociation.Exists)
+                if (!programAssociation.Exists)
                 {
                     programAssociation.Create("LMMpro Data File", new ProgramVerb("Open data", "notepad.exe %1"));
                 }

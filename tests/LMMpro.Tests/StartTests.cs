@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace LMMpro.Tests
@@ -55,8 +56,12 @@ namespace LMMpro.Tests
                     Ui.Click(start, "BtnExit_Click");
                     return true;
                 };
+                Registry.ClassesRoot.DeleteSubKeyTree(".lmm", false);
+                Registry.ClassesRoot.DeleteSubKeyTree("LMMpro", false);
                 Main(step);
                 Assert.True(splashFirst);
+                Assert.Equal("LMMpro", Registry.ClassesRoot.OpenSubKey(".lmm").GetValue(""));
+                Assert.Equal("notepad.exe %1", Registry.ClassesRoot.OpenSubKey(@"LMMpro\shell\Open data\command").GetValue(""));
                 int x = Program.windowCenterLocationX, y = Program.windowCenterLocationY;
                 Assert.Contains("Welcome Window location : " + x + "," + y, File.ReadAllText(optionsFile));
 
