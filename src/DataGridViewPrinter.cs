@@ -25,14 +25,12 @@ namespace LMMpro
         /// </summary>
         List<int> PageNumbers; // A list of int which will store the última row index to be printed in each page
         /// <summary>
-        /// Never set in this class, so DrawPaging prints its default of 0 unless the field is
-        /// assigned elsewhere.
+        /// Counted up at the start of each page, so the first page is numbered 1.
         /// </summary>
         int CurrentPage; // A variable to track the Current Page number when printing
 
         /// <summary>
-        /// Never reset, so after the first page it keeps the height of every row drawn so far. Each
-        /// later page then stops after its first row.
+        /// Reset at the start of each page, so it holds the height of the rows drawn on this page.
         /// </summary>
         int CellsHeight; // The accumolated row heights (plus the header row height)
         /// <summary>
@@ -57,13 +55,15 @@ namespace LMMpro
         }
 
         /// <summary>
-        /// Draws rows from the current cursor until the accumulated height passes the page height,
-        /// each row below the one before it. Returns true while rows are left for another page.
+        /// Draws rows from the current cursor until the next row would not fit on the page, each
+        /// row below the one before it. Returns true while rows are left for another page.
         /// </summary>
         public bool DrawDataGridView(Graphics g)
         {
             // An object of the SizeF structure to determine the print page area size
             SizeF PageSize = g.VisibleClipBounds.Size;
+            CellsHeight = 0;
+            CurrentPage++;
 
             // The initial coordinates of the point which the printing of the report will start from
             float XStartPoint = 0;
@@ -72,8 +72,9 @@ namespace LMMpro
             float YStartPoint = 0;
 
             // Determin the starting point of the report printing on the Y axis in a way the report will be in the middle of the page
+            // A report taller than the page starts at its top.
             if (IsCenterOnPage)
-                YStartPoint = ((PageSize.Height - RowsHeight()) / 2) - 5;
+                YStartPoint = Math.Max(0, ((PageSize.Height - RowsHeight()) / 2) - 5);
 
             // This loop is essential for multi-page printing, It is used to draw the cells based on the total height of the
             // cells. It compaper the total height of the cells with the paper height.
@@ -81,8 +82,10 @@ namespace LMMpro
             while (RowToPrintIndex < TheDataGridView.Rows.Count)
             {
 
-                // The row that pushes CellsHeight over the page height has already been drawn when
-                // the check happens. It is not repeated on the next page.
+                // A row that would cross the bottom of the page is left for the next page, unless
+                // it is the first row on this one.
+                if (CellsHeight > 0 && CellsHeight + TheDataGridView.Rows[RowToPrintIndex].Height > PageSize.Height)
+                    break;
                 int HeightBefore = CellsHeight;
                 DrawRow(g, RowToPrintIndex, XStartPoint, YStartPoint);
                 YStartPoint += CellsHeight - HeightBefore;

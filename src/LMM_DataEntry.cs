@@ -243,7 +243,7 @@ namespace LMMpro
 
         private void BtnSaveToFile_Click(object sender, System.EventArgs e)        //save btn event handler method
 		{
-			if (dataGridView.Rows.Count==1)
+			if (dataGridView.Rows.Count==(dataGridView.AllowUserToAddRows ? 1 : 0))
 			{
                 MessageBox.Show("There are no data to save!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return; 
@@ -343,6 +343,7 @@ namespace LMMpro
 				{
 					return;
 				}
+				string previousFileName=fileName;
 				fileName=tempFileName;
 				TextWriter tw=null;
 				try
@@ -392,10 +393,12 @@ namespace LMMpro
 						}
 					}
 				}
-				catch{
+				catch (Exception ex){
 					if (tw!=null) {
 						tw.Close();
 					}
+					fileName=previousFileName;
+					MessageBox.Show("The data could not be saved to "+tempFileName+".\r\n\r\n"+ex.Message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Hand);
 				}
 			}
 			else
@@ -651,11 +654,15 @@ namespace LMMpro
 				dataGridView.AllowUserToAddRows=false;
 				dataGridView.AllowUserToDeleteRows=false;
 			}
-			catch{
+			catch (Exception ex){
 				if (sr!=null)
 				{
 					sr.Close();
 				}
+				MessageBox.Show("The file "+fileName+" could not be read.\r\n\r\n"+ex.Message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Hand);
+				// Nothing of a half-read file is kept
+				BtnClearData_Click(null,null);
+				Program.dataList.Clear();
 			}
 		}
 		/// <summary>
@@ -739,7 +746,7 @@ namespace LMMpro
 		/// passes everything to a new LMM_ShowGraphs window and closes this one.
 		/// </summary>
 		private void ShowGraphsbutton(){
-			if (dataGridView.Rows.Count==1)//nothing in the grid
+			if (dataGridView.Rows.Count==(dataGridView.AllowUserToAddRows ? 1 : 0))//nothing in the grid, beside the new-entry row
 			{
 				MessageBox.Show("There are no data to show!","Error",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 				return; 

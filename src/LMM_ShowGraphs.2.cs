@@ -278,6 +278,7 @@ namespace LMMpro
 
             // ShowDialog blocks until the data window is closed.
             LMM_Data.ShowDialog();
+            LMM_Data.Dispose();
         }
         #endregion
     }

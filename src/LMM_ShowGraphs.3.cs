@@ -1013,7 +1013,11 @@ namespace LMMpro
                     // once all nine graphs are restyled.
                     post_process_progress.Dispose();
                 }
+                else
+                    post_process_progress.Dispose();
             }
+            else
+                OptionsForm.Dispose();
         }
         #endregion
     }

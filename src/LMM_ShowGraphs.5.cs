@@ -337,11 +337,11 @@ namespace LMMpro
 			// is returned.
 			if (temp == 1)
 				temp = root1;
-			if (temp == 2)
+			else if (temp == 2)
 				temp = root2;
-			if (temp == 3)
+			else if (temp == 3)
 				temp = root3;
-			if (temp == 4)
+			else if (temp == 4)
 				temp = root4;
 			return temp;	// возвращаем число, которое успешно соответствует ближайшему положению на кривой Ленгмюра (значение Gнормализованное)
 		}

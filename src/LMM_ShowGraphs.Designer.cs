@@ -11,9 +11,17 @@ namespace LMMpro
 	{
 		void PrintToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			PrintDocument_PrintPage(sender, (PrintPageEventArgs)e);
+			startY = 0;
+			using (PrintDocument printDocument = new PrintDocument())
+			{
+				printDocument.PrintPage += PrintDocument_PrintPage;
+				printDocument.Print();
+			}
 		}
 		
+		// The first row of the next page, kept from one page to the next
+		int startY;
+
 		private void PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
 		{
 		   int iLeftMargin = 0;
@@ -21,12 +29,12 @@ namespace LMMpro
 		   int myLineHeight = 20;
 		   int myPageSpacing = 5;
 		   int startX = 50;   //Einrueckung der Spalten
-		   int startY = 0;
 		
 			int iLinesPerPage;
 		   
 			Rectangle MarginBounds = e.MarginBounds;
-			iLinesPerPage = MarginBounds.Height / dataGridView.DefaultCellStyle.Font.Height;
+			// The rows start two lines below the top offset, one line each
+			iLinesPerPage = (MarginBounds.Bottom - iTopMargin - 2 * myLineHeight) / myLineHeight;
 			Font playFont = new Font(dataGridView.DefaultCellStyle.Font.FontFamily, dataGridView.DefaultCellStyle.Font.Size);
 			Font BoldFont = new Font("Arial", 10, FontStyle.Bold);
 			Font ItalicFont = new Font("Arial", 10, FontStyle.Bold);
@@ -73,7 +81,7 @@ namespace LMMpro
 				
 				foreach (DataGridViewColumn clmn in dataGridView.Columns) {
 					if (clmn.GetType() != typeof(DataGridViewButtonColumn) && clmn.GetType() != typeof(DataGridViewCheckBoxColumn)) {
-						lcStr = dataGridView.Rows[startY].Cells[clmn.Index].Value.ToString();
+						lcStr = Convert.ToString(dataGridView.Rows[startY].Cells[clmn.Index].Value);
 						e.Graphics.DrawString(lcStr, ItalicFont, drawBrush, iLeftMargin, iTopMargin);
 						iLeftMargin = iLeftMargin + clmn.Width + myPageSpacing; 
 
@@ -83,12 +91,16 @@ namespace LMMpro
 				}
 				startY++;				
 				lcLinesPrinted++;
-				if (lcLinesPrinted > iLinesPerPage) break;
+				if (lcLinesPrinted >= iLinesPerPage) break;
 			}
 			
-			if (startY > iLinesPerPage)
+			if (startY >= iLinesPerPage)
 				if (startY < dataGridView.Rows.Count)
 			        e.HasMorePages = true;
+			playFont.Dispose();
+			BoldFont.Dispose();
+			ItalicFont.Dispose();
+			drawBrush.Dispose();
 		}
 
 		void BtnPrint_Click(object sender, EventArgs e)

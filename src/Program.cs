@@ -279,10 +279,11 @@ namespace LMMpro
                 decimalsDescription = "[,] commas";
 
             pcLocalLanguageEnglishName = CultureInfo.CurrentCulture.EnglishName;
-            // This expects EnglishName in the form "Language (Region)" and keeps the text before
-            // the space and parenthesis. For example, "French (France)" becomes "French", then
-            // "French (decimals = [,] commas)".
-            pcLocalLanguageEnglishName = pcLocalLanguageEnglishName.Substring(0, pcLocalLanguageEnglishName.LastIndexOf("(") - 1);
+            // An EnglishName in the form "Language (Region)" keeps the text before the space and
+            // parenthesis. For example, "French (France)" becomes "French", then
+            // "French (decimals = [,] commas)". A name with no region, such as "French", stays whole.
+            if (pcLocalLanguageEnglishName.LastIndexOf("(") > 0)
+                pcLocalLanguageEnglishName = pcLocalLanguageEnglishName.Substring(0, pcLocalLanguageEnglishName.LastIndexOf("(") - 1);
             pcLocalLanguageEnglishName = pcLocalLanguageEnglishName + " (decimals = " + decimalsDescription + ")";
 
             // Program version date
@@ -540,8 +541,8 @@ namespace LMMpro
             if (args.Length > 0)
             {
                 // Check if the file was opened by double-clicking on the file name which has association with LMMpro.
-                if ((System.IO.Path.GetExtension(args[0]) == ".lmm") ||
-                    (System.IO.Path.GetExtension(args[0]) == "lmm"))
+                if ((System.IO.Path.GetExtension(args[0]).ToLowerInvariant() == ".lmm") ||
+                    (System.IO.Path.GetExtension(args[0]).ToLowerInvariant() == "lmm"))
                 {
                     // MainForm reads this field. An empty string means no file was given, or the
                     // file could not be read.

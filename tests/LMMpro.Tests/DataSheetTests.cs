@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -64,6 +65,20 @@ namespace LMMpro.Tests
                 sheet = Import(file);
                 Assert.Equal("1 0.25 1,200.5 True True", Row(sheet, 0));
                 Assert.Equal("1.5", sheet.RatioTxtBox.Text);
+
+                File.WriteAllLines(file, new[] {
+                    "using LMMpro version:= 2.0",
+                    "Comments:= ",
+                    "==================",
+                    "1;5;True;False", "2;abc;True;False" });
+                string message = null;
+                Ui.Answer(DialogResult.OK, text => message = text);
+                sheet = Import(file);
+                Ui.Check();
+                Assert.StartsWith("The file " + file + " could not be read.", message);
+                Assert.Equal("Langmuir Data: Untitled", sheet.Text);
+                Assert.Equal(1, sheet.DataGridView.RowCount);
+                Assert.Empty(Program.dataList);
             });
         }
 
@@ -129,6 +144,42 @@ namespace LMMpro.Tests
                 Assert.True(sheet.FixedGamaCheckBox.Checked);
                 Assert.Equal("mg/g", sheet.UnitForGamma.Text);
                 Assert.Equal("2", sheet.RatioTxtBox.Text);
+            });
+        }
+
+        [Fact]
+        public void SavingAnUntitledSheetWhereNoFileCanBeWrittenSaysSoAndLeavesItUntitled()
+        {
+            Ui.Run(() =>
+            {
+                LMM_DataEntry sheet = new LMM_DataEntry(true);
+                sheet.Show();
+                sheet.DataGridView.Rows.Insert(0, "1", 1f, 5f, true, false);
+                string target = "/proc/sheet-test.lmm", message = null;
+                bool typed = false;
+                Ui.Poll(() =>
+                {
+                    Form box = Ui.MessageBox();
+                    if (box != null)
+                    {
+                        message = Ui.MessageText(box);
+                        box.DialogResult = DialogResult.OK;
+                        return true;
+                    }
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Save the data as a file.");
+                    if (dialog == null || typed)
+                        return false;
+                    Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
+                    all = c => c.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(all(child)));
+                    all(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = target;
+                    all(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                    typed = true;
+                    return false;
+                });
+                Ui.Click(sheet, "BtnSaveToFile_Click");
+                Ui.Check();
+                Assert.StartsWith("The data could not be saved to " + target, message);
+                Assert.Equal("Untitled", sheet.FileName);
             });
         }
 

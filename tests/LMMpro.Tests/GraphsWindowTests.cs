@@ -172,33 +172,33 @@ namespace LMMpro.Tests
                 Assert.Equal(autoMax, graph.GraphPane.YAxis.Scale.Max);
             });
         }
+        static int Dark(Bitmap page, int fromY, int toY)
+        {
+            int dark = 0;
+            for (int y = fromY; y < toY; y++)
+                for (int x = 0; x < page.Width; x++)
+                    if (page.GetPixel(x, y).GetBrightness() < 0.3)
+                        dark++;
+            return dark;
+        }
+
         [Fact]
-        public void ThePrintedTableListsTheRowsDownThePageAndAsksForMorePagesWhenItIsFull()
+        public void ThePrintedTableListsTheRowsDownNumberedPagesAndGoesOnWhereAPageIsFull()
         {
             Ui.Run(() =>
             {
                 LMM_ShowGraphs graphs = RunRegressions();
                 DataGridView grid = (DataGridView)Ui.Get(graphs, "dataGridView");
                 int rowHeight = grid.Rows[0].Cells[0].Size.Height;
+                Bitmap page = null;
                 Func<int, bool> printPage = height =>
                 {
-                    using (Bitmap page = new Bitmap(800, height))
+                    page = new Bitmap(800, height);
                     using (Graphics g = Graphics.FromImage(page))
                     {
                         g.Clear(Color.White);
                         PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(0, 0, 800, height), new Rectangle(0, 0, 800, height), null);
                         Ui.Call(graphs, "MyPrintDocument_PrintPage", null, e);
-                        if (height == 1000)
-                        {
-                            // the last of the seven rows, centred on the page
-                            int top = (1000 - 7 * rowHeight) / 2 - 5 + 6 * rowHeight;
-                            int dark = 0;
-                            for (int y = top + 2; y < top + rowHeight - 2; y++)
-                                for (int x = 0; x < 800; x++)
-                                    if (page.GetPixel(x, y).GetBrightness() < 0.3)
-                                        dark++;
-                            Assert.True(dark > 20, "text on the last row");
-                        }
                         return e.HasMorePages;
                     }
                 };
@@ -206,13 +206,57 @@ namespace LMMpro.Tests
 
                 typeof(LMM_ShowGraphs).GetField("MyDataGridViewPrinter", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(graphs, printer());
                 Assert.False(printPage(1000));
+                // the last of the seven rows, centred on the page
+                int top = (1000 - 7 * rowHeight) / 2 - 5 + 6 * rowHeight;
+                Assert.True(Dark(page, top + 2, top + rowHeight - 2) > 20, "text on the last row");
+                using (Bitmap one = new Bitmap(800, 1000))
+                using (Graphics g = Graphics.FromImage(one))
+                {
+                    g.Clear(Color.White);
+                    g.DrawString("1", grid.Font, Brushes.Black, 400, 980, new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
+                    for (int y = 960; y < 1000; y++)
+                        for (int x = 0; x < 800; x++)
+                            Assert.Equal(one.GetPixel(x, y).ToArgb(), page.GetPixel(x, y).ToArgb());
+                }
 
                 typeof(LMM_ShowGraphs).GetField("MyDataGridViewPrinter", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(graphs, printer());
                 Assert.True(printPage(3 * rowHeight));
-                int pages = 1;
-                while (printPage(3 * rowHeight))
+                // too tall to centre, the table starts at the top of the page
+                Assert.True(Dark(page, 0, 1) > 400, "top border of the first row");
+                int pages = 2;
+                while (pages < 10 && printPage(3 * rowHeight))
                     pages++;
-                Assert.InRange(pages, 2, 6);
+                Assert.Equal(3, pages);
+            });
+        }
+
+        [Fact]
+        public void ThePrintMenuItemPrintsTheTableLineByLineOverAsManyPagesAsItNeeds()
+        {
+            Ui.Run(() =>
+            {
+                LMM_ShowGraphs graphs = RunRegressions();
+                // no printer is installed here, so printing stops where it asks for one
+                Exception error = Record.Exception(() => Ui.Click(graphs, "PrintToolStripMenuItem_Click"));
+                Assert.True(error == null || error.InnerException is InvalidPrinterException, error?.ToString());
+
+                ((DataGridView)Ui.Get(graphs, "dataGridView")).Rows[6].Cells[5].Value = null;
+                int pages = 0;
+                bool more = true;
+                while (more && pages < 10)
+                    using (Bitmap page = new Bitmap(800, 600))
+                    using (Graphics g = Graphics.FromImage(page))
+                    {
+                        g.Clear(Color.White);
+                        PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(0, 0, 800, 200), new Rectangle(0, 0, 800, 600), null);
+                        Ui.Call(graphs, "PrintDocument_PrintPage", null, e);
+                        more = e.HasMorePages;
+                        pages++;
+                        // nothing between the bottom margin and the page's foot line
+                        Assert.Equal(0, Dark(page, 200, 540));
+                    }
+                // three lines of 20 fit between the column headers and the bottom margin
+                Assert.Equal(3, pages);
             });
         }
     }

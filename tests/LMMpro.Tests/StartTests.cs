@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -81,10 +82,15 @@ namespace LMMpro.Tests
                     start.Close();
                     return true;
                 };
-                Main(step);
+                // a culture whose English name names no region
+                CultureInfo culture = CultureInfo.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en");
+                try { Main(step); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
                 Assert.Equal(x, Program.windowCenterLocationX);
                 Assert.Equal(y, Program.windowCenterLocationY);
                 Assert.False(michaelisShown);
+                Assert.Equal("English (decimals = [.] periods)", Program.pcLocalLanguageEnglishName);
             });
         }
 
