@@ -158,14 +158,14 @@ namespace LMMpro
                     // Fill the cell background (if required)
                     // Note: The condition of ((CellIndex != 0) && (ColumnsWidth() != TheRectangle.Width) ) is designed to avoid
                     // The coloring of an extra un-wanted cell after the last cell of each page
-                    g.FillRectangle(new SolidBrush(SelectedCell.InheritedStyle.BackColor), TheRectangle);
+                    using (SolidBrush BackBrush = new SolidBrush(SelectedCell.InheritedStyle.BackColor)) g.FillRectangle(BackBrush, TheRectangle);
                     // Odd-indexed columns get the alternating back colour, except the first
                     // column. Cells whose width equals the total visible width are also skipped.
                     // Example: with visible widths 100, 80 and 80, ColumnsWidth() returns 260, so
                     // columns 1 and 2 are shaded.
                     if( (CellIndex != 0) && (ColumnsWidth() != TheRectangle.Width) )
                         if ((CellIndex % 2 != 0) && (ColumnsWidth() != TheRectangle.Width))
-                            g.FillRectangle(new SolidBrush(TheDataGridView.AlternatingRowsDefaultCellStyle.BackColor), TheRectangle);
+                            using (SolidBrush AlternatingBrush = new SolidBrush(TheDataGridView.AlternatingRowsDefaultCellStyle.BackColor)) g.FillRectangle(AlternatingBrush, TheRectangle);
 
 
                     // Cells[0].Value must be non-null here, or ToString throws. In the results
@@ -177,7 +177,7 @@ namespace LMMpro
                         // the alternating fill above would paint over it.
                         if (CellIndex == 3)
                         {
-                            g.FillRectangle(new SolidBrush(Color.LightGray), TheRectangle);
+                            g.FillRectangle(Brushes.LightGray, TheRectangle);
                         }
                     }
                     // Draw Cell Borders
@@ -189,7 +189,8 @@ namespace LMMpro
                     CellFormat.Alignment = StringAlignment.Center;
                     // The text uses the grid font, not the cell's inherited font that was used for
                     // measuring. A per-cell font override therefore does not show on paper.
-                    g.DrawString(CellString, TheDataGridView.Font, new SolidBrush(SelectedCell.InheritedStyle.ForeColor), TheRectangle, CellFormat);
+                    using (SolidBrush ForeBrush = new SolidBrush(SelectedCell.InheritedStyle.ForeColor)) g.DrawString(CellString, TheDataGridView.Font, ForeBrush, TheRectangle, CellFormat);
+                    CellFormat.Dispose();
 
                     // Draw Vertical line if the next cell will not be printed (i.e. the current cell is the Last Visible Column Cell)
                     if (CellIndex < SelectedRow.Cells.Count - 1)
@@ -221,6 +222,7 @@ namespace LMMpro
 
             g.DrawString(CurrentPage.ToString(), TheDataGridView.Font, Brushes.Black,
                         PageSize.Width / 2, PageSize.Height - 20, PageingformFormat);
+            PageingformFormat.Dispose();
         }
 
         /// <summary>

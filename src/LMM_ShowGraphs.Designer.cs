@@ -120,7 +120,9 @@ namespace LMMpro
 			 MyPrintDialog.ShowHelp = false;
 			 MyPrintDialog.ShowNetwork = false;
 
-			 if (MyPrintDialog.ShowDialog() != DialogResult.OK)
+			 DialogResult PrintDialogResult = MyPrintDialog.ShowDialog();
+			 MyPrintDialog.Dispose();
+			 if (PrintDialogResult != DialogResult.OK)
 				 return false;
 
 			 MyPrintDocument.DocumentName = "Regression Results";
