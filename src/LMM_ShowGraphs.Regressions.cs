@@ -848,15 +848,15 @@ namespace LMMpro
             // returns with nothing highlighted. The next "next" turns 5 into -1 and then 0, which
             // wraps to the first point. From -1, the else branch sets 5, so "previous" gives 4,
             // the last point.
-            double[] testX = new double[1], testY = new double[1],
-                testX2 = new double[1], testY2 = new double[1],
-                testX3 = new double[1], testY3 = new double[1],
-                testX4 = new double[1], testY4 = new double[1],
-                testX5 = new double[1], testY5 = new double[1],
-                testX6 = new double[1], testY6 = new double[1],
-                testX7 = new double[1], testY7 = new double[1],
-                testX8 = new double[1], testY8 = new double[1],
-                testX9 = new double[1], testY9 = new double[1];
+            double[] highlightX = new double[1], highlightY = new double[1],
+                highlightX2 = new double[1], highlightY2 = new double[1],
+                highlightX3 = new double[1], highlightY3 = new double[1],
+                highlightX4 = new double[1], highlightY4 = new double[1],
+                highlightX5 = new double[1], highlightY5 = new double[1],
+                highlightX6 = new double[1], highlightY6 = new double[1],
+                highlightX7 = new double[1], highlightY7 = new double[1],
+                highlightX8 = new double[1], highlightY8 = new double[1],
+                highlightX9 = new double[1], highlightY9 = new double[1];
 
             // выделяем следующую точку если задан флаг true
             if (mode == true)
@@ -878,52 +878,52 @@ namespace LMMpro
 
             // Настройка параметров вывода точек для диаграммы 1/C : 1/Gamma
             // Ось X
-            testX[0] = 1.0f / ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
+            highlightX[0] = 1.0f / ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
             // Ось Y
-            testY[0] = 1.0f / ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
+            highlightY[0] = 1.0f / ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
 
             // Настройка параметров вывода точек для диаграммы Gamma/C : Gamma
-            testX2[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma / 
+            highlightX2[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma / 
                 ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
             // The nine views follow the chart types listed in their comments. Each one gets a
             // single-point curve built from the same data row.
-            testY2[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
+            highlightY2[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
 
             // Настройка параметров вывода точек для диаграммы Gamma : Gamma/C
-            testX3[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
+            highlightX3[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
                 
-            testY3[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma / 
+            highlightY3[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma / 
                 ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
 
             // Настройка параметров вывода точек для диаграммы C : C/Gamma
-            testX4[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
+            highlightX4[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
                 
-            testY4[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C / 
+            highlightY4[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C / 
                 ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
 
             // Настройка параметров вывода точек для логарифмической диаграммы
-            testX5[0] = Math.Log(((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C, 10.0);
+            highlightX5[0] = Math.Log(((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C, 10.0);
 
             // This is log10(θ/(1-θ)) with θ = Gamma/loglogGammaMax. It gives NaN when Gamma is at
             // or above loglogGammaMax, and C <= 0 gives NaN on the X axis. For example, θ = 0.5
             // gives 0.
-            testY5[0] = Math.Log(((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma / 
+            highlightY5[0] = Math.Log(((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma / 
 				loglogGammaMax / (1.0 - ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma / loglogGammaMax),
 				10.0);
 
             // Настройка параметров вывода точек для диаграммы C : Gamma
 
             // Ось X
-            testX6[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
+            highlightX6[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
             // Ось Y
-            testY6[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
+            highlightY6[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
             // Настройка параметров вывода точек для остальных диаграмм
-            testX7[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
-            testY7[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
-            testX8[0] = Math.Log(((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C, 10.0);
-            testY8[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
-            testX9[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
-            testY9[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
+            highlightX7[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
+            highlightY7[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
+            highlightX8[0] = Math.Log(((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C, 10.0);
+            highlightY8[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
+            highlightX9[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).C;
+            highlightY9[0] = ((LMMpro.LMM_Point)Program.dataList[CurrentHighlightedIndex]).Gamma;
 
 
             // Определяем символ для выделенной точки
@@ -943,24 +943,24 @@ namespace LMMpro
 
 
 
-            highlightedPoint1 = Graph1.GraphPane.AddCurve("Highlighted Point", testX,
-                                                        testY, Program.CurrentHighlightedUsedColor, st);
-            highlightedPoint2 = Graph2.GraphPane.AddCurve("Highlighted Point", testX2,
-                                                        testY2, Program.CurrentHighlightedUsedColor, st);
-            highlightedPoint3 = Graph3.GraphPane.AddCurve("Highlighted Point", testX3,
-                                                        testY3, Program.CurrentHighlightedUsedColor, st);
-            highlightedPoint4 = Graph4.GraphPane.AddCurve("Highlighted Point", testX4,
-                                                        testY4, Program.CurrentHighlightedUsedColor, st);
-            highlightedPoint5 = Graph5.GraphPane.AddCurve("Highlighted Point", testX5,
-                                                        testY5, Program.CurrentHighlightedUsedColor, st);
-            highlightedPoint6 = Graph6.GraphPane.AddCurve("Highlighted Point", testX6,
-                                                        testY6, Program.CurrentHighlightedUsedColor, st);
-            highlightedPoint7 = Graph7.GraphPane.AddCurve("Highlighted Point", testX7,
-                                                        testY7, Program.CurrentHighlightedUsedColor, st);
-            highlightedPoint8 = Graph8.GraphPane.AddCurve("Highlighted Point", testX8,
-                                                        testY8, Program.CurrentHighlightedUsedColor, st);
-            highlightedPoint9 = Graph9.GraphPane.AddCurve("Highlighted Point", testX9,
-                                                        testY9, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint1 = Graph1.GraphPane.AddCurve("Highlighted Point", highlightX,
+                                                        highlightY, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint2 = Graph2.GraphPane.AddCurve("Highlighted Point", highlightX2,
+                                                        highlightY2, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint3 = Graph3.GraphPane.AddCurve("Highlighted Point", highlightX3,
+                                                        highlightY3, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint4 = Graph4.GraphPane.AddCurve("Highlighted Point", highlightX4,
+                                                        highlightY4, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint5 = Graph5.GraphPane.AddCurve("Highlighted Point", highlightX5,
+                                                        highlightY5, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint6 = Graph6.GraphPane.AddCurve("Highlighted Point", highlightX6,
+                                                        highlightY6, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint7 = Graph7.GraphPane.AddCurve("Highlighted Point", highlightX7,
+                                                        highlightY7, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint8 = Graph8.GraphPane.AddCurve("Highlighted Point", highlightX8,
+                                                        highlightY8, Program.CurrentHighlightedUsedColor, st);
+            highlightedPoint9 = Graph9.GraphPane.AddCurve("Highlighted Point", highlightX9,
+                                                        highlightY9, Program.CurrentHighlightedUsedColor, st);
 
 
             // The status bar shows a 1-based row number. For example, index 0 is shown as "[1:]".

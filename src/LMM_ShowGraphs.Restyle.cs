@@ -146,38 +146,38 @@ namespace LMMpro
                         // the eight names, including a different letter case or null, leaves the
                         // symbol square. A switch on a null string matches no case and does not
                         // throw.
-                        SymbolType pp = SymbolType.Square;
+                        SymbolType symbolType = SymbolType.Square;
                         // The case labels must match the strings the options store. A new shape
                         // needs a case in each of the nine copies of this switch, or it silently
                         // draws as a square on that graph.
                         switch (this.style1[i].SymbolStyle)
                         {
                             case "Circle":
-                                pp = SymbolType.Circle;
+                                symbolType = SymbolType.Circle;
                                 break;
                             case "Diamond":
-                                pp = SymbolType.Diamond;
+                                symbolType = SymbolType.Diamond;
                                 break;
                             case "Square":
-                                pp = SymbolType.Square;
+                                symbolType = SymbolType.Square;
                                 break;
                             case "Star":
-                                pp = SymbolType.Star;
+                                symbolType = SymbolType.Star;
                                 break;
                             case "Triangle":
-                                pp = SymbolType.Triangle;
+                                symbolType = SymbolType.Triangle;
                                 break;
                             case "VDash":
-                                pp = SymbolType.VDash;
+                                symbolType = SymbolType.VDash;
                                 break;
                             case "Plus":
-                                pp = SymbolType.Plus;
+                                symbolType = SymbolType.Plus;
                                 break;
                             case "XCross":
-                                pp = SymbolType.XCross;
+                                symbolType = SymbolType.XCross;
                                 break;
                         }
-                        ((LineItem)(this.Graph1.GraphPane.CurveList[i])).Symbol.Type = pp;
+                        ((LineItem)(this.Graph1.GraphPane.CurveList[i])).Symbol.Type = symbolType;
                     }
 
                     // redraw
@@ -348,35 +348,35 @@ namespace LMMpro
                         }
                         ((LineItem)(this.Graph3.GraphPane.CurveList[i])).Symbol.Size = this.style3[i].SymbolSize;
                         // Fallback shape for unmatched names is Square.
-                        SymbolType pp = SymbolType.Square;
+                        SymbolType symbolType = SymbolType.Square;
                         switch (this.style3[i].SymbolStyle)
                         {
                             case "Circle":
-                                pp = SymbolType.Circle;
+                                symbolType = SymbolType.Circle;
                                 break;
                             case "Diamond":
-                                pp = SymbolType.Diamond;
+                                symbolType = SymbolType.Diamond;
                                 break;
                             case "Square":
-                                pp = SymbolType.Square;
+                                symbolType = SymbolType.Square;
                                 break;
                             case "Star":
-                                pp = SymbolType.Star;
+                                symbolType = SymbolType.Star;
                                 break;
                             case "Triangle":
-                                pp = SymbolType.Triangle;
+                                symbolType = SymbolType.Triangle;
                                 break;
                             case "VDash":
-                                pp = SymbolType.VDash;
+                                symbolType = SymbolType.VDash;
                                 break;
                             case "Plus":
-                                pp = SymbolType.Plus;
+                                symbolType = SymbolType.Plus;
                                 break;
                             case "XCross":
-                                pp = SymbolType.XCross;
+                                symbolType = SymbolType.XCross;
                                 break;
                         }
-                        ((LineItem)(this.Graph3.GraphPane.CurveList[i])).Symbol.Type = pp;
+                        ((LineItem)(this.Graph3.GraphPane.CurveList[i])).Symbol.Type = symbolType;
 
                         // redraw
                         this.Graph3.Refresh();
@@ -441,35 +441,35 @@ namespace LMMpro
                         }
                         ((LineItem)(this.Graph4.GraphPane.CurveList[i])).Symbol.Size = this.style4[i].SymbolSize;
                         // Unmatched or null SymbolStyle gives a square symbol.
-                        SymbolType pp = SymbolType.Square;
+                        SymbolType symbolType = SymbolType.Square;
                         switch (this.style4[i].SymbolStyle)
                         {
                             case "Circle":
-                                pp = SymbolType.Circle;
+                                symbolType = SymbolType.Circle;
                                 break;
                             case "Diamond":
-                                pp = SymbolType.Diamond;
+                                symbolType = SymbolType.Diamond;
                                 break;
                             case "Square":
-                                pp = SymbolType.Square;
+                                symbolType = SymbolType.Square;
                                 break;
                             case "Star":
-                                pp = SymbolType.Star;
+                                symbolType = SymbolType.Star;
                                 break;
                             case "Triangle":
-                                pp = SymbolType.Triangle;
+                                symbolType = SymbolType.Triangle;
                                 break;
                             case "VDash":
-                                pp = SymbolType.VDash;
+                                symbolType = SymbolType.VDash;
                                 break;
                             case "Plus":
-                                pp = SymbolType.Plus;
+                                symbolType = SymbolType.Plus;
                                 break;
                             case "XCross":
-                                pp = SymbolType.XCross;
+                                symbolType = SymbolType.XCross;
                                 break;
                         }
-                        ((LineItem)(this.Graph4.GraphPane.CurveList[i])).Symbol.Type = pp;
+                        ((LineItem)(this.Graph4.GraphPane.CurveList[i])).Symbol.Type = symbolType;
 
                         // redraw
                         this.Graph4.Refresh();
@@ -534,35 +534,35 @@ namespace LMMpro
                         }
                         ((LineItem)(this.Graph5.GraphPane.CurveList[i])).Symbol.Size = this.style5[i].SymbolSize;
                         // Square is kept when no case matches.
-                        SymbolType pp = SymbolType.Square;
+                        SymbolType symbolType = SymbolType.Square;
                         switch (this.style5[i].SymbolStyle)
                         {
                             case "Circle":
-                                pp = SymbolType.Circle;
+                                symbolType = SymbolType.Circle;
                                 break;
                             case "Diamond":
-                                pp = SymbolType.Diamond;
+                                symbolType = SymbolType.Diamond;
                                 break;
                             case "Square":
-                                pp = SymbolType.Square;
+                                symbolType = SymbolType.Square;
                                 break;
                             case "Star":
-                                pp = SymbolType.Star;
+                                symbolType = SymbolType.Star;
                                 break;
                             case "Triangle":
-                                pp = SymbolType.Triangle;
+                                symbolType = SymbolType.Triangle;
                                 break;
                             case "VDash":
-                                pp = SymbolType.VDash;
+                                symbolType = SymbolType.VDash;
                                 break;
                             case "Plus":
-                                pp = SymbolType.Plus;
+                                symbolType = SymbolType.Plus;
                                 break;
                             case "XCross":
-                                pp = SymbolType.XCross;
+                                symbolType = SymbolType.XCross;
                                 break;
                         }
-                        ((LineItem)(this.Graph5.GraphPane.CurveList[i])).Symbol.Type = pp;
+                        ((LineItem)(this.Graph5.GraphPane.CurveList[i])).Symbol.Type = symbolType;
 
                         // redraw
                         this.Graph5.Refresh();
@@ -627,35 +627,35 @@ namespace LMMpro
                         }
                         ((LineItem)(this.Graph6.GraphPane.CurveList[i])).Symbol.Size = this.style6[i].SymbolSize;
                         // Square stays when SymbolStyle matches none of the eight names.
-                        SymbolType pp = SymbolType.Square;
+                        SymbolType symbolType = SymbolType.Square;
                         switch (this.style6[i].SymbolStyle)
                         {
                             case "Circle":
-                                pp = SymbolType.Circle;
+                                symbolType = SymbolType.Circle;
                                 break;
                             case "Diamond":
-                                pp = SymbolType.Diamond;
+                                symbolType = SymbolType.Diamond;
                                 break;
                             case "Square":
-                                pp = SymbolType.Square;
+                                symbolType = SymbolType.Square;
                                 break;
                             case "Star":
-                                pp = SymbolType.Star;
+                                symbolType = SymbolType.Star;
                                 break;
                             case "Triangle":
-                                pp = SymbolType.Triangle;
+                                symbolType = SymbolType.Triangle;
                                 break;
                             case "VDash":
-                                pp = SymbolType.VDash;
+                                symbolType = SymbolType.VDash;
                                 break;
                             case "Plus":
-                                pp = SymbolType.Plus;
+                                symbolType = SymbolType.Plus;
                                 break;
                             case "XCross":
-                                pp = SymbolType.XCross;
+                                symbolType = SymbolType.XCross;
                                 break;
                         }
-                        ((LineItem)(this.Graph6.GraphPane.CurveList[i])).Symbol.Type = pp;
+                        ((LineItem)(this.Graph6.GraphPane.CurveList[i])).Symbol.Type = symbolType;
 
                         // redraw
                         this.Graph6.Refresh();
@@ -719,35 +719,35 @@ namespace LMMpro
                         }
                         ((LineItem)(this.Graph7.GraphPane.CurveList[i])).Symbol.Size = this.style7[i].SymbolSize;
                         // Unmatched names fall back to Square.
-                        SymbolType pp = SymbolType.Square;
+                        SymbolType symbolType = SymbolType.Square;
                         switch (this.style7[i].SymbolStyle)
                         {
                             case "Circle":
-                                pp = SymbolType.Circle;
+                                symbolType = SymbolType.Circle;
                                 break;
                             case "Diamond":
-                                pp = SymbolType.Diamond;
+                                symbolType = SymbolType.Diamond;
                                 break;
                             case "Square":
-                                pp = SymbolType.Square;
+                                symbolType = SymbolType.Square;
                                 break;
                             case "Star":
-                                pp = SymbolType.Star;
+                                symbolType = SymbolType.Star;
                                 break;
                             case "Triangle":
-                                pp = SymbolType.Triangle;
+                                symbolType = SymbolType.Triangle;
                                 break;
                             case "VDash":
-                                pp = SymbolType.VDash;
+                                symbolType = SymbolType.VDash;
                                 break;
                             case "Plus":
-                                pp = SymbolType.Plus;
+                                symbolType = SymbolType.Plus;
                                 break;
                             case "XCross":
-                                pp = SymbolType.XCross;
+                                symbolType = SymbolType.XCross;
                                 break;
                         }
-                        ((LineItem)(this.Graph7.GraphPane.CurveList[i])).Symbol.Type = pp;
+                        ((LineItem)(this.Graph7.GraphPane.CurveList[i])).Symbol.Type = symbolType;
 
                         // redraw
                         this.Graph7.Refresh();
@@ -847,35 +847,35 @@ namespace LMMpro
                         ((LineItem)(this.Graph8.GraphPane.CurveList[i])).Symbol.Size = this.style8[i].SymbolSize;
                         // Line-only entries still pass through this switch with their earlier
                         // SymbolStyle, but their symbols stay hidden.
-                        SymbolType pp = SymbolType.Square;
+                        SymbolType symbolType = SymbolType.Square;
                         switch (this.style8[i].SymbolStyle)
                         {
                             case "Circle":
-                                pp = SymbolType.Circle;
+                                symbolType = SymbolType.Circle;
                                 break;
                             case "Diamond":
-                                pp = SymbolType.Diamond;
+                                symbolType = SymbolType.Diamond;
                                 break;
                             case "Square":
-                                pp = SymbolType.Square;
+                                symbolType = SymbolType.Square;
                                 break;
                             case "Star":
-                                pp = SymbolType.Star;
+                                symbolType = SymbolType.Star;
                                 break;
                             case "Triangle":
-                                pp = SymbolType.Triangle;
+                                symbolType = SymbolType.Triangle;
                                 break;
                             case "VDash":
-                                pp = SymbolType.VDash;
+                                symbolType = SymbolType.VDash;
                                 break;
                             case "Plus":
-                                pp = SymbolType.Plus;
+                                symbolType = SymbolType.Plus;
                                 break;
                             case "XCross":
-                                pp = SymbolType.XCross;
+                                symbolType = SymbolType.XCross;
                                 break;
                         }
-                        ((LineItem)(this.Graph8.GraphPane.CurveList[i])).Symbol.Type = pp;
+                        ((LineItem)(this.Graph8.GraphPane.CurveList[i])).Symbol.Type = symbolType;
 
                         // redraw
                         this.Graph8.Refresh();
@@ -971,35 +971,35 @@ namespace LMMpro
                         }
                         ((LineItem)(this.Graph9.GraphPane.CurveList[i])).Symbol.Size = this.style9[i].SymbolSize;
                         // Square is the fallback for unmatched or null names.
-                        SymbolType pp = SymbolType.Square;
+                        SymbolType symbolType = SymbolType.Square;
                         switch (this.style9[i].SymbolStyle)
                         {
                             case "Circle":
-                                pp = SymbolType.Circle;
+                                symbolType = SymbolType.Circle;
                                 break;
                             case "Diamond":
-                                pp = SymbolType.Diamond;
+                                symbolType = SymbolType.Diamond;
                                 break;
                             case "Square":
-                                pp = SymbolType.Square;
+                                symbolType = SymbolType.Square;
                                 break;
                             case "Star":
-                                pp = SymbolType.Star;
+                                symbolType = SymbolType.Star;
                                 break;
                             case "Triangle":
-                                pp = SymbolType.Triangle;
+                                symbolType = SymbolType.Triangle;
                                 break;
                             case "VDash":
-                                pp = SymbolType.VDash;
+                                symbolType = SymbolType.VDash;
                                 break;
                             case "Plus":
-                                pp = SymbolType.Plus;
+                                symbolType = SymbolType.Plus;
                                 break;
                             case "XCross":
-                                pp = SymbolType.XCross;
+                                symbolType = SymbolType.XCross;
                                 break;
                         }
-                        ((LineItem)(this.Graph9.GraphPane.CurveList[i])).Symbol.Type = pp;
+                        ((LineItem)(this.Graph9.GraphPane.CurveList[i])).Symbol.Type = symbolType;
 
                         // redraw
                         this.Graph9.Refresh();
