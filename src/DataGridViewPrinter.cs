@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
@@ -20,10 +19,6 @@ namespace LMMpro
         private Font TheTitleFont; // The title text font
         private Color TheTitleColor; // The title text color
         private bool IsWithPaging; // Determine if to print the page number at the bottom of each page
-        /// <summary>
-        /// Declared but never assigned or read in this class.
-        /// </summary>
-        List<int> PageNumbers; // A list of int which will store the última row index to be printed in each page
         /// <summary>
         /// Counted up at the start of each page, so the first page is numbered 1.
         /// </summary>
@@ -116,8 +111,6 @@ namespace LMMpro
         /// </summary>
         private void DrawRow(Graphics g, int RowIndex, float XStartPoint, float YStartPoint)
         {
-            float StringWidth = 0;
-
             // Cell 0 is read as the row height seed, so every row must have at least one cell.
             DataGridViewRow SelectedRow = TheDataGridView.Rows[RowIndex];
 
@@ -146,8 +139,6 @@ namespace LMMpro
                     string CellString = "";
                     if (SelectedCell.Value != null)
                         CellString = SelectedCell.Value.ToString();
-                    // This measured width is not used when the cell is drawn.
-                    StringWidth = g.MeasureString(CellString, SelectedCell.InheritedStyle.Font).Width;
 
                     Rectangle TheRectangle = new Rectangle();
                     TheRectangle.X = (int)XStartPoint;
@@ -187,8 +178,8 @@ namespace LMMpro
                     StringFormat CellFormat = new StringFormat();
                     CellFormat.LineAlignment = StringAlignment.Center;
                     CellFormat.Alignment = StringAlignment.Center;
-                    // The text uses the grid font, not the cell's inherited font that was used for
-                    // measuring. A per-cell font override therefore does not show on paper.
+                    // The text uses the grid font, not the cell's inherited font. A per-cell font
+                    // override therefore does not show on paper.
                     using (SolidBrush ForeBrush = new SolidBrush(SelectedCell.InheritedStyle.ForeColor)) g.DrawString(CellString, TheDataGridView.Font, ForeBrush, TheRectangle, CellFormat);
                     CellFormat.Dispose();
 

@@ -11,7 +11,7 @@ namespace LMMpro
 	{
 		void PrintToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			startY = 0;
+			startRow = 0;
 			using (PrintDocument printDocument = new PrintDocument())
 			{
 				printDocument.PrintPage += PrintDocument_PrintPage;
@@ -20,7 +20,7 @@ namespace LMMpro
 		}
 		
 		// The first row of the next page, kept from one page to the next
-		int startY;
+		int startRow;
 
 		private void PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
 		{
@@ -35,7 +35,6 @@ namespace LMMpro
 			Rectangle MarginBounds = e.MarginBounds;
 			// The rows start two lines below the top offset, one line each
 			iLinesPerPage = (MarginBounds.Bottom - iTopMargin - 2 * myLineHeight) / myLineHeight;
-			Font playFont = new Font(dataGridView.DefaultCellStyle.Font.FontFamily, dataGridView.DefaultCellStyle.Font.Size);
 			Font BoldFont = new Font("Arial", 10, FontStyle.Bold);
 			Font ItalicFont = new Font("Arial", 10, FontStyle.Bold);
 			Brush drawBrush = new SolidBrush(Color.Black); 
@@ -54,8 +53,6 @@ namespace LMMpro
 								   , (e.PageBounds.Width - 100)
 								   , e.PageBounds.Height - 50);
 			
-			int noRows = dataGridView.Rows.Count;
-			int noCols = dataGridView.Columns.Count;
 			// Drawing Header:
 			iTopMargin += myLineHeight;
 			iLeftMargin = startX;
@@ -75,13 +72,13 @@ namespace LMMpro
 			// Starting data rows
 			// Placing Numbers
 			int lcLinesPrinted = 0;
-			for (int i=startY; i < dataGridView.Rows.Count; i++)	{
+			for (int i=startRow; i < dataGridView.Rows.Count; i++)	{
 				iTopMargin = iTopMargin + myLineHeight;
 				iLeftMargin = startX;                 
 				
 				foreach (DataGridViewColumn clmn in dataGridView.Columns) {
 					if (clmn.GetType() != typeof(DataGridViewButtonColumn) && clmn.GetType() != typeof(DataGridViewCheckBoxColumn)) {
-						lcStr = Convert.ToString(dataGridView.Rows[startY].Cells[clmn.Index].Value);
+						lcStr = Convert.ToString(dataGridView.Rows[startRow].Cells[clmn.Index].Value);
 						e.Graphics.DrawString(lcStr, ItalicFont, drawBrush, iLeftMargin, iTopMargin);
 						iLeftMargin = iLeftMargin + clmn.Width + myPageSpacing; 
 
@@ -89,15 +86,14 @@ namespace LMMpro
 						iTopMargin = iTopMargin + myLineHeight * (lcStr.Split('\r', '\n').Length-1);
 					}
 				}
-				startY++;				
+				startRow++;				
 				lcLinesPrinted++;
 				if (lcLinesPrinted >= iLinesPerPage) break;
 			}
 			
-			if (startY >= iLinesPerPage)
-				if (startY < dataGridView.Rows.Count)
+			if (startRow >= iLinesPerPage)
+				if (startRow < dataGridView.Rows.Count)
 			        e.HasMorePages = true;
-			playFont.Dispose();
 			BoldFont.Dispose();
 			ItalicFont.Dispose();
 			drawBrush.Dispose();

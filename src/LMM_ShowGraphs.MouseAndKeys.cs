@@ -25,11 +25,11 @@ namespace LMMpro
             CurveItem targetCurve;
             int targetIndex;
 
-            PointF eachControlMouseMove = new PointF(e.X, e.Y);
+            PointF mousePoint = new PointF(e.X, e.Y);
             // A highlight is added only when none exists (highlightedPoint1 is null), so moving
             // across points first removes the old highlight through the else branch before a new
             // one is drawn on a later move.
-            if (target.FindNearestPoint(eachControlMouseMove, out targetCurve, out targetIndex) && highlightedPoint1 == null)
+            if (target.FindNearestPoint(mousePoint, out targetCurve, out targetIndex) && highlightedPoint1 == null)
             {
                 LineItem mouseOverCurve = targetCurve as LineItem;
                 // Points on curves drawn with a visible line are not highlighted; only symbol-only
@@ -216,21 +216,14 @@ namespace LMMpro
                 }
                 else if (keyData == Keys.Up)
                 {
-                    int row;
-
                     // Up and Down step one row from PreviousRowIndex; no range check is made here,
                     // so rows past either end are left to HighlightRegression or the empty catch.
-                    row = PreviousRowIndex - 1;
-                    HighlightRegression(row);
+                    HighlightRegression(PreviousRowIndex - 1);
                     return true;
                 }
                 else if (keyData == Keys.Down)
                 {
-                    int row;
-
-                    row = PreviousRowIndex;
-                    row = row + 1;
-                    HighlightRegression(row);
+                    HighlightRegression(PreviousRowIndex + 1);
                     return true;
                 }
             }
