@@ -12,7 +12,7 @@ namespace LMMpro
         private string fileName;
 
         /// <summary>
-        /// Tolerance of 1e-9. It is not read anywhere in this part of the class.
+        /// Relative tolerance of 1e-9 at which FitNLLS stops.
         /// </summary>
         private double accuracy = 1 / Math.Pow(10, 9);
 
@@ -38,7 +38,7 @@ namespace LMMpro
         private double LangmuirMax;
 
         /// <summary>
-        /// Not read anywhere in this part of the class.
+        /// The Гmax that scales θ on the Log-Log graph.
         /// </summary>
         private double loglogGammaMax;
 

@@ -23,15 +23,15 @@ namespace LMMpro
         internal static int windowCenterLocationY = -1;
 
         // the original window defaults are saved so that they can be recalled if needed later - using the reset button in the options window
-        internal static bool savedgraphicswindowFullSize = true;
+        internal static bool savedgraphicswindowFullSize = graphicswindowFullSize;
         /// <summary>
         /// These copies begin equal to the field initializers above and change only when the
         /// options file supplies the matching line.
         /// </summary>
-        internal static int savedgraphicswindowSizeX = 1026;
-        internal static int savedgraphicswindowSizeY = 677;
-        internal static int savedwindowCenterLocationX = -1;
-        internal static int savedwindowCenterLocationY = -1;
+        internal static int savedgraphicswindowSizeX = graphicswindowSizeX;
+        internal static int savedgraphicswindowSizeY = graphicswindowSizeY;
+        internal static int savedwindowCenterLocationX = windowCenterLocationX;
+        internal static int savedwindowCenterLocationY = windowCenterLocationY;
 
         // The maximum size to which the graphics window can extend - this is determined when the program starts and saved
         internal static int windowMaximumWidth = 0;
@@ -194,7 +194,7 @@ namespace LMMpro
         public static bool CurrentRegressionResults = true;
 
 
-        public static int CurrentMaxNumberofIterations = 500;
+        public static int CurrentMaxNumberofIterations = DefaultMaxNumberofIterations;
 
         public static bool CurrentTutorial = true;
         public static bool CurrentRunDemo = true;
